@@ -7,6 +7,85 @@ using BRITETO.PrinterSetting;
 
 namespace JalnoTra {
     public partial class FormFunctionTest : Form {
+        #region Fields
+        private BasePrinter printer = null;
+        /// <summary>
+        /// The selected model wrapped in commas (",MODEL,"), so list lookups match whole entries.
+        /// </summary>
+        private string strPrinterName = "";
+        private bool isFactory = GlobalConst.IsFactory;
+        private bool isCustomer = !GlobalConst.IsFactory;
+        private bool isRAD = false;
+        private bool isTechnical = false;
+        private bool isDealer = false;
+        private bool isSupportBidi = false;
+        /// <summary>
+        /// Set when the model or a port setting changes; Do then builds the printer again.
+        /// </summary>
+        private bool portChanged = true;
+        private BRITETO.EntLib.Ports.IPort currentPort = null;
+        private string choicePrinter = "Please select a printer.";
+        private string choiceCom = "The port cannot be opened.";
+        #endregion
+
+        public FormFunctionTest() {
+            InitializeComponent();
+            GlobalDevBriteto.MY_ucPrinterListWithConfigure1 = ucPrinterListWithConfigure1;
+            ucPrinterListWithConfigure1.SettingsChanged += delegate { portChanged = true; };
+        }
+
+        /// <summary>
+        /// Builds the printer of the selected model and port settings, as GlobalDevBriteto's
+        /// MY_CreatePrinter does, and hands the model on to the shared globals.
+        /// </summary>
+        private void SetCurrentPrinter() {
+            string type = ucPrinterListWithConfigure1.GetCurrentPrinterType();
+            if (printer != null && printer.IsPortOpen) printer.ClosePort();
+            printer = PrinterUtility.CreatePrinterObject(type);
+            printer.SetPortsettings(ucPrinterListWithConfigure1.GetCurrentPortSettings());
+            if (printer.PortType != "TCPIP") printer.ReadTimeout = 500;
+            printer.iWhichProtocol = GlobalConst.TSPL_PrinterList.Contains(type) ? BasePrinter.TSPL_PROTOCOL : BasePrinter.ESC_PROTOCOL;
+            strPrinterName = "," + type + ",";
+            currentPort = ucPrinterListWithConfigure1.GetCurrentPortObject();
+            GlobalDevBriteto.InitPara_ModelName();
+            GlobalDevBriteto.ModelName = type;
+            GlobalDevBriteto.PortType = printer.PortType;
+            GlobalDevBriteto.DoAfterInitPara_ModelName();
+            GlobalCmnDalnerixVar.OemTC.ResetPara();
+            GlobalCmnDalnerixVar.OemTC.SetParaByBritetoName(type);
+            GlobalCmnDalnerixVar.OemTC.SetParaByBritetoName_CheckBritetoNameIs(type);
+            GlobalDevBriteto.SetMYPriObjToNull();
+            GlobalDalnerixVar.ModelName = type;
+            GlobalDalnerixVar.PrinterDefName = type;
+            GlobalDalnerixVar.PrinterBasName = type;
+            GlobalDalnerixVar.PortType = printer.PortType;
+            GlobalCmnDalnerixVar.CurrBriteto.InitPara_TheModelName();
+            GlobalCmnDalnerixVar.CurrBriteto.TheModelName = type;
+            GlobalCmnDalnerixVar.CurrBriteto.SetPrinterDefNameForDifferenceFunction(type);
+            GlobalCmnDalnerixVar.CurrBriteto.DoAfterInitPara_TheModelName();
+            bool done = false, enabled = false;
+            btnManageImage.Enabled = !GlobalCmnDalnerixVar.CurrBriteto.GetEnabledByBriteto_FormFunctionTest_btnManageImage(ref done, ref enabled) || enabled;
+            btnDownloadImageFMode.Enabled = !GlobalCmnDalnerixVar.CurrBriteto.GetEnabledByBriteto_FormFunctionTest_btnDownloadImageFMode(ref done, ref enabled) || enabled;
+            portChanged = false;
+        }
+
+        /// <summary>
+        /// The pre-check shared by every button: the printer's port must open. portWasClosed
+        /// is the negation of IsPortOpen taken before the call.
+        /// </summary>
+        private void Action_DoForAll(ref bool DoForAllSuccIsN, BasePrinter tmpfPrinter, bool portWasClosed, ref string MsgText, ref string MsgText2, ref bool NoAlert, ref bool NoAlert_btnDo) {
+            if (portWasClosed) tmpfPrinter.OpenPort();
+            DoForAllSuccIsN = tmpfPrinter.IsPortOpen;
+            if (!DoForAllSuccIsN) MsgText = BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure;
+        }
+
+        /// <summary>
+        /// Whether the selected COM port is set to 115200 baud.
+        /// </summary>
+        private bool Act_LtT_Contains115200() {
+            return ucPrinterListWithConfigure1.GetCurrentPortSettings().EndsWith(",115200");
+        }
+
         #region Methods
 
         /// <summary>
@@ -36,7 +115,7 @@ namespace JalnoTra {
                 if( ! ucPrinterListWithConfigure1.SelectedPrinter()) { MessageBox.Show(choicePrinter); return; }
                 if (portChanged) SetCurrentPrinter();
                 if (printer != null) printer.ReadOldData();
-                GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());//20210603_200130
+                if (printer != null) GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());//20210603_200130
                 string stage = ucPrinterListWithConfigure1.lstPrinter.SelectedValue.ToString().Trim();
                 // Looks up the selected printer's row by ID through a DataTable filter expression.
                 // If no row matches, indexing [0] throws, and the catch below handles the
@@ -232,7 +311,7 @@ namespace JalnoTra {
                                     // sent after it only in the last byte. The pair must stay
                                     // matched, or the printer is left in the mode set for the
                                     // dialog.
-                                    if (printer.IsPortOpen) printer.OpenPort(); byte[] open = new byte[] { 27, 27, (byte)128, 00 };
+                                    if (!printer.IsPortOpen) printer.OpenPort(); byte[] open = new byte[] { 27, 27, (byte)128, 00 };
                                     printer.WriteData(open, 4);
                                 }
                                 ParaSet = GlobalConstVar.ParaSetType_007;
@@ -244,7 +323,7 @@ namespace JalnoTra {
                                 frm.ShowDialog();
                                 if (GlobalConst.StarProtocol.Contains(strPrinterName) && printer.iWhichProtocol == BasePrinter.STAR_PROTOCOL)//20200903_160331 Star
                                 {
-                                    if (printer.IsPortOpen) printer.OpenPort(); byte[] close = new byte[] { 27, 27, (byte)128, 01 };
+                                    if (!printer.IsPortOpen) printer.OpenPort(); byte[] close = new byte[] { 27, 27, (byte)128, 01 };
                                     printer.WriteData(close, 4);
                                 }
                             }
@@ -256,7 +335,7 @@ namespace JalnoTra {
                                 // SM_L300 dialog.
                                 if (GlobalConst.StarProtocol.Contains(strPrinterName) && printer.iWhichProtocol == BasePrinter.STAR_PROTOCOL)//20200903_160331 Star
                                 {
-                                    if (printer.IsPortOpen) printer.OpenPort(); byte[] open = new byte[] { 27, 27, (byte)128, 00 };
+                                    if (!printer.IsPortOpen) printer.OpenPort(); byte[] open = new byte[] { 27, 27, (byte)128, 00 };
                                     printer.WriteData(open, 4);
                                 }
                                 ParaSet = GlobalConstVar.ParaSetType_008;
@@ -268,7 +347,7 @@ namespace JalnoTra {
                                 frm.ShowDialog();
                                 if (GlobalConst.StarProtocol.Contains(strPrinterName) && printer.iWhichProtocol == BasePrinter.STAR_PROTOCOL)//20200903_160331 Star
                                 {
-                                    if (printer.IsPortOpen) printer.OpenPort(); byte[] close = new byte[] { 27, 27, (byte)128, 01 };
+                                    if (!printer.IsPortOpen) printer.OpenPort(); byte[] close = new byte[] { 27, 27, (byte)128, 01 };
                                     printer.WriteData(close, 4);
                                 }
                             }
@@ -963,8 +1042,6 @@ namespace JalnoTra {
                                 if (!isSupportBidi) { MessageBox.Show(MyResources.JustSupportComPort); return; }
                                 if (printer.iWhichProtocol == BasePrinter.TSPL_PROTOCOL) { MessageBox.Show(MyResources.NoTSPLFunction); return; }
                                 // The protocol is saved so it can be restored after the dialog.
-                                // Later code compares the restore test against 1 rather than a
-                                // named constant.
                                 int temProt = printer.iWhichProtocol;
                                 // For Star-capable models still in ESC mode, the object and the
                                 // device are switched to Star for the image dialog. The mode bytes
@@ -973,7 +1050,7 @@ namespace JalnoTra {
                                 // return.
                                 if (GlobalConst.StarProtocol.Contains(strPrinterName) && printer.iWhichProtocol == BasePrinter.ESC_PROTOCOL)//20190521_100614
                                 {
-                                    if (printer.IsPortOpen) printer.OpenPort();
+                                    if (!printer.IsPortOpen) printer.OpenPort();
                                     if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
                                     printer.iWhichProtocol = BasePrinter.STAR_PROTOCOL;
                                     if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
@@ -985,9 +1062,9 @@ namespace JalnoTra {
                                 string currentPrinter = ucPrinterListWithConfigure1.lstPrinter.SelectedValue.ToString().Trim();
                                 frm.SetPrinter(printer, false, printer.iWhichProtocol);
                                 frm.ShowDialog();
-                                if (GlobalConst.StarProtocol.Contains(strPrinterName) && temProt == 1)//20190521_100614
+                                if (GlobalConst.StarProtocol.Contains(strPrinterName) && temProt == BasePrinter.ESC_PROTOCOL)//20190521_100614
                                 {
-                                    if (printer.IsPortOpen) printer.OpenPort();
+                                    if (!printer.IsPortOpen) printer.OpenPort();
                                     if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
                                     printer.iWhichProtocol = BasePrinter.ESC_PROTOCOL;
                                     if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
@@ -1100,7 +1177,7 @@ namespace JalnoTra {
                                     int temProt = printer.iWhichProtocol;
                                     if (GlobalConst.StarProtocol.Contains(strPrinterName))
                                     {
-                                        if (printer.IsPortOpen) printer.OpenPort();
+                                        if (!printer.IsPortOpen) printer.OpenPort();
                                         if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
                                         printer.iWhichProtocol = BasePrinter.ESC_PROTOCOL;
                                         if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
@@ -1114,7 +1191,7 @@ namespace JalnoTra {
                                     // were never switched.
                                     if (temProt == GlobalConstVar.STAR_PROTOCOL)
                                     {
-                                        if (printer.IsPortOpen) printer.OpenPort();
+                                        if (!printer.IsPortOpen) printer.OpenPort();
                                         if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
                                         printer.iWhichProtocol = BasePrinter.STAR_PROTOCOL;
                                         if (GlobalUtilityVar.GIsDebug && printer != null) printer.Get_iWhichProtocol_01_Temp();
@@ -1230,7 +1307,7 @@ namespace JalnoTra {
              finally
              {
                 //20210603_200130
-                GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
+                if (printer != null) GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());
 
                 // Parameter setting leaves both ports open when it returns. Every other button
                 // closes them, including after an early return or a caught exception.

@@ -5,6 +5,7 @@ using System.Threading;
 using BRITETO.Printer.PrinterConfigure;
 using System.Windows.Forms;
 using BRITETO.ProvideBase;
+using DownloadNoticeEvent = BRITETO.Printer.FormDownOpFirmware.DownloadNoticeEvent;
 
 
 namespace BRITETO.Printer

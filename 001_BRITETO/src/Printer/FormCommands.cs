@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using BRITETO.Printer.PrinterConfigure_TouchZebra;
 using BRITETO.ProvideBase;
-using BRITETO.ProvideEx;
 
 
 namespace BRITETO.Printer

@@ -1,7 +1,4 @@
-using BRITETO.UI.WinFormBase;
-using BRITETO.UI.ControlBase;
 using BRITETO.Printer;
-using BRITETO.UIBase;
 using System.Windows.Forms;
 
 

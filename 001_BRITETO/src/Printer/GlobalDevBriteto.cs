@@ -4331,9 +4331,7 @@ using BRITETO.ProvideBase;
                     {
                         GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_ProtocolStateType = GlobalConstVar.CV_Permission_Set_ProtocolStateType_01_GetIsY;
 
-                        // TSC and TSPL both map to TSPL. CPCL and ESC replies, and any other
-                        // string, map to Unknown here, although GetSetOfProtocolType_StrKey
-                        // accepts them.
+                        // TSC and TSPL both map to TSPL. Any other string maps to Unknown.
                         if (tmpfProtocolType == GlobalConstVar.CProtocolStr_Tsc || tmpfProtocolType == GlobalConstVar.CProtocolStr_Tspl)
                         {
                             GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_ProtocolType = GlobalConstVar.CV_Protocol_01_Tspl;
@@ -4345,6 +4343,14 @@ using BRITETO.ProvideBase;
                         else if (tmpfProtocolType == GlobalConstVar.CProtocolStr_Epl)
                         {
                             GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_ProtocolType = GlobalConstVar.CV_Protocol_05_Epl;
+                        }
+                        else if (tmpfProtocolType == GlobalConstVar.CProtocolStr_Cpcl)
+                        {
+                            GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_ProtocolType = GlobalConstVar.CV_Protocol_03_Cpcl;
+                        }
+                        else if (tmpfProtocolType == GlobalConstVar.CProtocolStr_Esc)
+                        {
+                            GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_ProtocolType = GlobalConstVar.CV_Protocol_00_Esc;
                         }
                         else
                         {
@@ -4425,9 +4431,9 @@ using BRITETO.ProvideBase;
 
                 byte[] buf = new byte[10];
                 int dwSize = tmpfPriObj.ReadDataUtilEOF(buf, 0, (byte)0, buf.Length);
-                // Trims one byte only when the 10th slot is zero, the same rule as in GetCutOpNum.
-                // A reply that matches no known protocol string leaves the output empty.
-                string tmvResult = System.Text.Encoding.Default.GetString(buf, 0, (buf[buf.Length - 1] == 0 ? (dwSize - 1) : dwSize));
+                // Drops the closing 00 when it was read. A reply that matches no known protocol
+                // string, or no reply, leaves the output empty.
+                string tmvResult = System.Text.Encoding.Default.GetString(buf, 0, (dwSize > 0 && buf[dwSize - 1] == 0 ? (dwSize - 1) : dwSize));
                 if (tmvResult == GlobalConstVar.CProtocolStr_Tsc || tmvResult == GlobalConstVar.CProtocolStr_Tspl)
                 {
                     tmpfProtocolType = tmvResult;

@@ -1,7 +1,4 @@
 using BRITETO;
-using BRITETO.ElginPrinter;
-using BRITETO.MKTPrinter;
-using BRITETO.OtherPrinter;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -116,6 +113,7 @@ namespace BRITETO.Printer
             , "P2Z1",//20191024
             "MT810",//20191024
             "LM31" //22903 20200421
+            ,"DL-888TW","DL-X1","DL-X3","TP80BR"
             #endregion
         };
 

@@ -3,6 +3,7 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BRITETO.Printer;
+using PrinterConfigure = BRITETO.Printer.PrinterConfigure;
 
 namespace BRITETO.PrinterSetting
 {

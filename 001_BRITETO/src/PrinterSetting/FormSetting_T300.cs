@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using BRITETO.Printer;
+using PrinterConfigure = BRITETO.Printer.PrinterConfigure;
 
 
 namespace BRITETO.PrinterSetting
