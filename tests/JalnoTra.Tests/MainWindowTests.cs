@@ -24,7 +24,8 @@ namespace JalnoTra.Tests
         }
 
         /// <summary>
-        /// Clicks a button of the main window and returns what each window that opened showed.
+        /// Clicks a button of the main window and returns what each window that opened showed: a
+        /// message box's text or the dialog's class. A yes/no question is answered yes.
         /// </summary>
         private List<string> Press(string model, string button)
         {
@@ -35,7 +36,8 @@ namespace JalnoTra.Tests
                 Ui.Run(() => Ui.Click(main, button), f =>
                 {
                     shown.Add(Ui.IsMessageBox(f) ? Ui.Text(f) : f.GetType().Name);
-                    f.Close();
+                    if (Ui.IsMessageBox(f)) f.DialogResult = DialogResult.Yes;
+                    else f.Close();
                     return true;
                 });
             }
@@ -46,10 +48,76 @@ namespace JalnoTra.Tests
             return shown;
         }
 
-        [Fact]
-        public void ParameterSettingOpensTheModelsDialog()
+        [Theory]
+        [InlineData("HT100", "btnParameterSetting", "FormSetting_HT")]
+        [InlineData("TP80A", "btnPrinterTest", "FormPrinterTest")]
+        [InlineData("TP80A", "btnComplexTest", "FormPrintText2")]
+        [InlineData("TP80A", "btnDownloadImageFMode", "FormDownloadImages")]
+        [InlineData("TP80A", "btnFontDownload", "FormDownloadFonts")]
+        [InlineData("TP80A", "btnCodePageSetting", "FormCodeTableSetting")]
+        [InlineData("TP80A", "btnOpFwUpdate", "FormDownOpFirmware")]
+        public void ButtonOpensItsDialog(string model, string button, string dialog)
         {
-            Assert.Equal(new[] { "FormSetting_HT" }, Press("HT100", "btnParameterSetting"));
+            Assert.Equal(new[] { dialog }, Press(model, button));
+        }
+
+        [Fact]
+        public void AdvancedSettingsOpensWithAButtonPerToolDialog()
+        {
+            FormFunctionTest main = Ui.MainWindow("TP80A", sim.Port);
+            List<string> buttons = new List<string>();
+            try
+            {
+                Ui.Run(() => Ui.Click(main, "btnAdvancedSettings"), f =>
+                {
+                    foreach (Control c in f.Controls) buttons.Add(c.Text);
+                    f.Close();
+                    return true;
+                });
+            }
+            finally
+            {
+                main.Close();
+            }
+            Assert.Contains("Protocol test", buttons);
+            Assert.Contains("Printer status", buttons);
+        }
+
+        [Fact]
+        public void ButtonWithNoPrinterSelectedAsksForOne()
+        {
+            Assert.Equal(new[] { "Please select a printer." }, Press(null, "btnOfMainFm_btnHeadLength"));
+        }
+
+        [Fact]
+        public void HeadLengthShowsTheDevicesFigure()
+        {
+            sim.Counters[0x15] = 16000;
+            List<string> shown = Press("TP80A", "btnOfMainFm_btnHeadLength");
+            Assert.Equal(new[] { GlobalLang_MyResources.HeadLength.Replace("{0}", "2") }, shown);
+        }
+
+        [Fact]
+        public void FrontLearnAsksThenLearnsAndConfirms()
+        {
+            List<string> shown = Press("TP80A", "btnOfMainFm_btnFrontLearn");
+            Assert.Equal(new[] { GlobalLangVar.SLang_All_00210090_11, MyResources.CodePageOK }, shown);
+            Assert.Contains("ZZZFRONT", sim.Log);
+        }
+
+        [Fact]
+        public void PrintConfigInfoPrintsForItsModelAndFailsForOthers()
+        {
+            Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsSuccess }, Press("N31", "btnOfMainFm_PrintConfigInfo"));
+            Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure }, Press("TP80A", "btnOfMainFm_PrintText"));
+        }
+
+        [Theory]
+        [InlineData("btnOfMainFm_btnStartLearn")]
+        [InlineData("btnOfMainFm_btnFactorySetting")]
+        public void NativeTableActionsReportFailure(string button)
+        {
+            Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure }, Press("TP80A", button));
         }
     }
 }

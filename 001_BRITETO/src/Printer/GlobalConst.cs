@@ -140,7 +140,7 @@ namespace BRITETO.Printer
         public const string FTN_Permission_ExpressState_SupportStyle__01_IsY = ",";
         public const string FTN_Permission_Set_CommPort_SetIsN = ",";
         public const string FTN_Permission_Set_CommPort_WhenNotFactory_SetIsN = ",";
-        public const string FTN_PrintConfigInfo_Type_03_1B1B00 = ",";
+        public const string FTN_PrintConfigInfo_Type_03_1B1B00 = ",N31,";
         public const string FTN_PrintDensity_ValueMin__03_000065_IsY = ",";
         public const string FTN_PrintModeOrRibbonSw_GetAndSetStyle__01_RIsY_WIsY = ",N31,DL-888TW,";
         public const string FTN_PrintResult_GetAndSetStyle__01_RIsY_WIsY = ",N31,";
