@@ -464,8 +464,7 @@ namespace BRITETO.PrinterSetting
         //读取该机型的全部功能与选项的内容 
         private void Action_DoRead(BRITETO.Printer.BasePrinter tmpfBritetoObj, BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj, BRITETO.Printer.Command_Key tmpfBritetoCommandKeyObj)
         {
-            // Set when any option read returns false. An unsupported option also returns false, so
-            // on a model without all five options btnSet stays disabled after a read.
+            // Set when a supported option's read returns false. An unsupported option is skipped.
             bool tmpLcLcl57 = false;
 
             // The port is opened only if it was closed, and closed only if opened here, so a port
@@ -486,35 +485,27 @@ namespace BRITETO.PrinterSetting
 
 
                     SetTip1("");
-                    // btnSet is enabled again only after all five reads succeed, so writing is
-                    // offered only after a complete read.
+                    // btnSet is enabled again only after every supported option was read, so
+                    // writing is offered only after a complete read.
                     this.btnSet.Enabled = false;
 
                     //--------------------------------start
 
-                    if (Action_DoRead_StartPageBritetoPosition(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
+                    if (M_ToGet_StartPageBritetoPosition && Action_DoRead_StartPageBritetoPosition(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
                     {
                         tmpLcLcl57 = true;
                     }
 
 
 
-                    if (Action_DoRead_FeedAfterLocation(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
+                    if (M_ToGet_FeedAfterLocation && Action_DoRead_FeedAfterLocation(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
                     {
                         tmpLcLcl57 = true;
                     }
 
 
 
-                    if (Action_DoRead_AutoFeedPosWhenStartup(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
-                    {
-                        tmpLcLcl57 = true;
-                    }
-
-
-
-
-                    if (Action_DoRead_ActAfterCoverInEnable(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
+                    if (M_ToGet_AutoFeedPosWhenStartup && Action_DoRead_AutoFeedPosWhenStartup(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
                     {
                         tmpLcLcl57 = true;
                     }
@@ -522,9 +513,17 @@ namespace BRITETO.PrinterSetting
 
 
 
+                    if (M_ToGet_ActAfterCoverInEnable && Action_DoRead_ActAfterCoverInEnable(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
+                    {
+                        tmpLcLcl57 = true;
+                    }
 
 
-                    if (Action_DoRead_ToCutAfterFeedPosEnable(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
+
+
+
+
+                    if (M_ToGet_ToCutAfterFeedPosEnable && Action_DoRead_ToCutAfterFeedPosEnable(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj) == false)
                     {
                         tmpLcLcl57 = true;
                     }
@@ -619,7 +618,9 @@ namespace BRITETO.PrinterSetting
         private bool CheckData()
         {
 
-            if (CheckData_StartPageBritetoPosition() == false)
+            if (CheckData_StartPageBritetoPosition() == false || CheckData_FeedAfterLocation() == false
+                || CheckData_AutoFeedPosWhenStartup() == false || CheckData_ActAfterCoverInEnable() == false
+                || CheckData_ToCutAfterFeedPosEnable() == false)
             {
                 return false;
 

@@ -105,10 +105,8 @@ namespace BRITETO.PrinterSetting
             //-----------------------------------------------
             lblCutterDisOffset.Text = GlobalLangVar.SLang_All_00210106_11 + GlobalLangVar.SLang_All_00010002_11;
             prStrShow = GlobalLangVar.SLang_All_00210105_13;
-            // The result of StringFullReplace is thrown away here, so prStrShow still holds the
-            // unreplaced template text.
-            GlobalCmnVar.StringFullReplace(prStrShow, "{0}", M_CutterDisOffset_Min.ToString());
-            GlobalCmnVar.StringFullReplace(prStrShow, "{1}", M_CutterDisOffset_Max.ToString());
+            prStrShow = GlobalCmnVar.StringFullReplace(prStrShow, "{0}", M_CutterDisOffset_Min.ToString());
+            prStrShow = GlobalCmnVar.StringFullReplace(prStrShow, "{1}", M_CutterDisOffset_Max.ToString());
             //-------------------
             if (GlobalCmnDalnerixVar.CurrBriteto.Permission_0124000001_CutterDisOffset_Type == GlobalConstVar.CV_PmsRes_CutterDisOffset_GetAndSet_01_IsY)
             {
