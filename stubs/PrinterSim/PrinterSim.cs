@@ -484,7 +484,14 @@ namespace Stubs
 
         private static int Reply(Session s, byte[] r, int used)
         {
-            s.Out.Write(r, 0, r.Length);
+            try
+            {
+                s.Out.Write(r, 0, r.Length);
+            }
+            catch (IOException)
+            {
+                // The host closed without reading the answer; the rest it sent is still handled.
+            }
             return used;
         }
 

@@ -511,12 +511,12 @@ namespace BRITETO.Printer
                             {
                                 tmpStr_PowerDown = tmpfBritetoGdsObj.GetVal(PrinterGDS.PARA_suspend_tm);
                                 // A key-value reply that is not an integer is skipped silently.
-                                // Otherwise the value is multiplied by 60 before lookup: 10
-                                // becomes 600. An empty or non-numeric reply leaves cmbPowerDown
-                                // unchanged.
+                                // Otherwise the value is divided by 60 before lookup, as the
+                                // write multiplies it by 60: 600 becomes 10. An empty or
+                                // non-numeric reply leaves cmbPowerDown unchanged.
                                 if (int.TryParse(tmpStr_PowerDown, out tmpL_TimeValue))
                                 {
-                                    tmpL_TimeValue = tmpL_TimeValue * 60;
+                                    tmpL_TimeValue = tmpL_TimeValue / 60;
                                     tmpStr_PowerDown = tmpL_TimeValue.ToString();
 
                                     myCap = GlobalCmnDalnerixVar.DictValue2Caption(tmpStr_PowerDown, M_DictPowerDown, ref Okflag);
@@ -736,7 +736,7 @@ namespace BRITETO.Printer
                     }
                 }
 
-                if ((tmpfDoneIs_WriteToBriteto_PrintDensity == false) && (Flag_WriteToBriteto__PrintDensity == true) && (GlobalCmnDalnerixVar.CurrBriteto.Permission_0122000005__PrintDensity_CmdWStyle__Type == GlobalConstVar.CV_PmsRes_0122000003__PrintDensity_CmdStyle__05_Cmd01Key_L5_Hex1B1273_IsY))
+                if ((tmpfDoneIs_WriteToBriteto_PrintDensity == false) && (Flag_WriteToBriteto__PrintDensity == true) && (GlobalCmnDalnerixVar.CurrBriteto.Permission_0122000005__PrintDensity_CmdWStyle__Type == GlobalConstVar.CV_PmsRes_0122000005__PrintDensity_CmdWStyle__05_Cmd01Key_L5_Hex1d73657463XX_IsY))
                 {
                     tmpfDoneIs_WriteToBriteto_PrintDensity = true;
 

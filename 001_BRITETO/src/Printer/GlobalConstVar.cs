@@ -225,6 +225,7 @@ namespace BRITETO.Printer
         public const int CV_PmsRes_0122000003__PrintDensity_CmdStyle__05_Cmd01Key_L5_Hex1B1273_IsY = 5;
         public const int CV_PmsRes_0122000005__PrintDensity_CmdWStyle__00_Unknown = 0;
         public const int CV_PmsRes_0122000005__PrintDensity_CmdWStyle__02_StrKey_HM_C120_M11_IsY = 2;
+        public const int CV_PmsRes_0122000005__PrintDensity_CmdWStyle__05_Cmd01Key_L5_Hex1d73657463XX_IsY = 5;
         public const int CV_PmsRes_0122000050__PrintDensity_ValueDoStyle__01_55_75_95 = 1;
         public const int CV_PmsRes_0122000071__PrintDensity_ValueMin__01_000000_IsY = 1;
         public const int CV_PmsRes_0122000071__PrintDensity_ValueMin__02_000001_IsY = 2;

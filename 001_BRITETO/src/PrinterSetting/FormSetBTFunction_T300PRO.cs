@@ -281,14 +281,19 @@ namespace BRITETO.PrinterSetting
         }
 
         /// <summary>
-        /// Called with the port already open. Level 0 needs an unlock before any SetValResult is
-        /// accepted.
+        /// Opens the port when tmpfToOpenPort is set (a single-setting write), and
+        /// Action_DoWriteAfterSetKey closes it again. Level 0 needs an unlock before any
+        /// SetValResult is accepted.
         /// </summary>
         private bool Action_DoWriteBeforeSetKey(BRITETO.Printer.BasePrinter tmpfBritetoObj, PrinterGDS tmpfBritetoGdsObj, BRITETO.Printer.Command_Key tmpfBritetoCommandKeyObj, bool tmpfToOpenPort, ref string tmpfTip1)
         {//为避免tmpfToOpenPort = false 时，判断端口是否打开，此处不判断端口是否打开，但调用方引用此方法时要注意
             bool rst = false;
 
             tmpfTip1 = "";
+            if (tmpfToOpenPort)
+            {
+                tmpfBritetoObj.OpenPort();
+            }
 
             if (this.byteSetParamLevel == 0)
             {
@@ -310,6 +315,10 @@ namespace BRITETO.PrinterSetting
             System.Threading.Thread.Sleep(100);
             printer.ReadOldData();
             this.iuvyw.DoActive(Command_Key.DO_reset_printer);//注意此处直接用this.iuvyw，不是上层所传tmpfBritetoCommandKeyObj
+            if (tmpfToOpenPort)
+            {
+                tmpfBritetoObj.ClosePort();
+            }
 
             return rst;
         }

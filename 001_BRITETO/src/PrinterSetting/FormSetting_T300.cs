@@ -157,7 +157,6 @@ namespace BRITETO.PrinterSetting
                         printer.ClosePort();
                 }
 
-                this.Close();
                 return;
 
             }
@@ -507,10 +506,11 @@ namespace BRITETO.PrinterSetting
 
         private void CheckImportNumber(object sender, KeyPressEventArgs e)
         {
-            // Digits, '.' and backspace are accepted. Any other key is swallowed.
+            // Digits and backspace are accepted. Any other key is swallowed, as CheckValue parses
+            // the text as an integer.
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != '.' && e.KeyChar != 8)
+                if (e.KeyChar != 8)
                     e.Handled = true;
             }
         }

@@ -1,0 +1,550 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BRITETO.Printer;
+using BRITETO.PrinterSetting;
+using Stubs;
+using Xunit;
+using ResourceMine = BRITETO.Printer.PrinterConfigure.ResourceMine;
+
+namespace JalnoTra.Tests
+{
+    /// <summary>
+    /// Issue 5: the parameter dialogs of T300, T300PRO Bluetooth, X1, X3 and L5 read and write
+    /// against the printer stand-in, opened from the main window.
+    /// </summary>
+    public class ParameterDialogsBTests : IDisposable
+    {
+        private readonly PrinterSim sim = new PrinterSim();
+        private readonly List<string> shown = new List<string>();
+        private Exception failure;
+        private int ran;
+
+        public ParameterDialogsBTests()
+        {
+            sim.Start(0);
+        }
+
+        public void Dispose()
+        {
+            sim.Stop();
+        }
+
+        [Fact]
+        public void T300ReadsAndWritesTheSettingsBlock()
+        {
+            lock (sim)
+            {
+                Encoding.ASCII.GetBytes("T300-BT").CopyTo(sim.Block, 10);
+                Encoding.ASCII.GetBytes("1234").CopyTo(sim.Block, 28);
+                Put(sim.Block, 34, 300, 600);
+                sim.Block[42] = 2;
+                sim.Block[45] = 16;
+                sim.Block[64] = 3;
+                sim.Block[78] = 1;
+                sim.Block[88] = 1;
+                Put(sim.Block, 138, 320);
+                sim.Block[212] = 50;
+            }
+            Open<FormSetting_T300>("HM-T300", "btnParameterSetting", null, f =>
+            {
+                Assert.Equal("T300-BT", Ui.Find<TextBox>(f, "txtBluetoothName").Text.TrimEnd('\0'));
+                Assert.Equal("1234", Ui.Find<TextBox>(f, "txtPassword").Text);
+                Assert.True(Ui.Find<CheckBox>(f, "chkSimplePairing").Checked);
+                Assert.Equal(new[] { "300", "600", "40", "50" }, Texts(f, "txtStandBy", "txtPowerDown", "txtFeedAfterLocation", "txtLabelPWM"));
+                Assert.Equal(new[] { "High", "WPC1252", "UK", "Label" }, Texts(f, "cmbPrintDensity", "cmbCodepage", "cmbInternatCharSet", "cmbPaperType"));
+
+                Ui.Find<TextBox>(f, "txtBluetoothName").Text = "NEW-BT";
+                Ui.Find<TextBox>(f, "txtPassword").Text = "4321";
+                Ui.Find<CheckBox>(f, "chkSimplePairing").Checked = false;
+                Ui.Find<TextBox>(f, "txtStandBy").Text = "120";
+                Ui.Find<TextBox>(f, "txtPowerDown").Text = "900";
+                Ui.Find<TextBox>(f, "txtFeedAfterLocation").Text = "25";
+                Ui.Find<TextBox>(f, "txtLabelPWM").Text = "80";
+                Ui.Find<ComboBox>(f, "cmbPrintDensity").SelectedIndex = 0;
+                Ui.Find<ComboBox>(f, "cmbCodepage").Text = "PC850";
+                Ui.Find<ComboBox>(f, "cmbInternatCharSet").SelectedIndex = 5;
+                Ui.Find<ComboBox>(f, "cmbPaperType").SelectedIndex = 2;
+                Ui.Click(f, "btnWrite");
+            });
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, shown);
+            lock (sim)
+            {
+                byte[] b = sim.Block;
+                Assert.Equal("NEW-BT\0", Encoding.ASCII.GetString(b, 10, 7));
+                Assert.Equal("4321", Encoding.ASCII.GetString(b, 28, 4));
+                Assert.Equal(new byte[] { 120, 0, 0x84, 3 }, b.Skip(34).Take(4));
+                Assert.Equal(new byte[] { 0, 2, 5, 2, 0, 200, 0, 80 }, new[] { b[42], b[45], b[64], b[78], b[88], b[138], b[139], b[212] });
+                Assert.Equal(b.Take(254).Sum(x => x), b[254] | b[255] << 8);
+            }
+        }
+
+        [Fact]
+        public void T300ProBluetoothSettingsReadAndWriteIntKeys()
+        {
+            lock (sim)
+            {
+                sim.Keys[Key(1, Command_Key.PARA_bt_mode)] = new byte[] { 1 };
+                sim.Keys[Key(1, Command_Key.PARA_bt_multiconn)] = new byte[] { 0 };
+                sim.Keys[Key(1, Command_Key.PARA_bt_small_app)] = new byte[] { 1 };
+                sim.Keys[Key(1, Command_Key.PARA_bt_svcmask)] = Encoding.ASCII.GetBytes("001A");
+            }
+            Open<FormSetBTFunction_T300PRO>("HM-T300PRO", "btnAdvancedSettings", "Bluetooth settings", f =>
+            {
+                Assert.Equal("On", Ui.Find<ComboBox>(f, "cmbBtState").Text);
+                Assert.True(Ui.Find<RadioButton>(f, "rdoBtMulticonnOff").Checked);
+                Assert.True(Ui.Find<RadioButton>(f, "rdoBtSmallAppOn").Checked);
+                Assert.Equal("001A", Ui.Find<TextBox>(f, "txtBtMask").Text);
+
+                Ui.Find<RadioButton>(f, "rdoBtMulticonnOn").Checked = true;
+                Ui.Find<RadioButton>(f, "rdoBtSmallAppOff").Checked = true;
+                Ui.Find<TextBox>(f, "txtBtMask").Text = "00FF";
+                Ui.Click(f, "btnSet");
+            });
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess + Environment.NewLine + ResourceMine.WaitForRestaring }, shown);
+            lock (sim)
+            {
+                Assert.Equal(new byte[] { 1 }, sim.Keys[Key(1, Command_Key.PARA_bt_multiconn)]);
+                Assert.Equal(new byte[] { 0 }, sim.Keys[Key(1, Command_Key.PARA_bt_small_app)]);
+                Assert.Equal("00FF\0\0\0\0", Encoding.ASCII.GetString(sim.Keys[Key(1, Command_Key.PARA_bt_svcmask)]));
+                Assert.Equal(new[] { "save_param_zone", "reset_printer" }, sim.Log);
+            }
+        }
+
+        [Fact]
+        public void X1ReadsAndWritesTheDensity()
+        {
+            lock (sim)
+            {
+                sim.GsVals['c'] = 55;
+            }
+            Open<FormSetting_X1>("DL-X1", "btnAdvancedSettings", "X1 settings", f =>
+            {
+                Assert.Equal(ResourceMine.DesLow, Ui.Find<ComboBox>(f, "cmbPrintDensity").Text);
+                Ui.Find<ComboBox>(f, "cmbPrintDensity").SelectedIndex = 2;
+                Ui.Click(f, "btnWrite");
+            });
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, shown);
+            lock (sim)
+            {
+                Assert.Equal(95, sim.GsVals['c']);
+            }
+        }
+
+        [Fact]
+        public void X3ReadsAndWritesPaperDensityAndSpeed()
+        {
+            lock (sim)
+            {
+                sim.GsVals['p'] = 1;
+                sim.GsVals['c'] = 75;
+                sim.GsVals['s'] = 10;
+            }
+            Open<FormSetting_X3>("DL-X3", "btnParameterSetting", null, f =>
+            {
+                Assert.Equal(new[] { ResourceMine.PaperTypeLabel, ResourceMine.DesMedium, "10" }, Texts(f, "cmbJudgePaperMode", "cmbPrintDensity", "cmbPrintSpeed"));
+                Ui.Find<ComboBox>(f, "cmbJudgePaperMode").SelectedIndex = 0;
+                Ui.Find<ComboBox>(f, "cmbPrintDensity").SelectedIndex = 2;
+                Ui.Find<ComboBox>(f, "cmbPrintSpeed").SelectedIndex = 0;
+                Ui.Click(f, "btnWrite");
+            });
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, shown);
+            lock (sim)
+            {
+                Assert.Equal(new[] { 0, 95, 5 }, new[] { sim.GsVals['p'], sim.GsVals['c'], sim.GsVals['s'] });
+            }
+        }
+
+        /// <summary>
+        /// From the program's start L5 has no read or write permission: they come only from the
+        /// maker's native table, which is absent. The test then gives CurrBriteto the L5 command
+        /// styles that table would give, so the L5 code paths run.
+        /// </summary>
+        [Fact]
+        public void L5ReadsAndWritesThroughItsCommands()
+        {
+            lock (sim)
+            {
+                sim.GsVals['p'] = 1;
+                sim.GsVals['c'] = 75;
+                sim.GsVals['t'] = 120 * 60;
+            }
+            Open<FormSetting_L5>("L5", "btnParameterSetting", null, f =>
+            {
+                Assert.False(Ui.Find<ComboBox>(f, "cmbPaperType").Enabled);
+                BritetoBase b = GlobalCmnDalnerixVar.CurrBriteto;
+                b.Permission_0121000003__PaperType_CmdStyle__Type = GlobalConstVar.CV_PmsRes_0121000003__PaperType_CmdStyle__05_Cmd01Key_L5_Hex1B1273_IsY;
+                b.Permission_0121000005__PaperType_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0121000005__PaperType_CmdWStyle__05_Cmd01Key_L5_Hex1d73657470XX_IsY;
+                b.Permission_0122000003__PrintDensity_CmdStyle__Type = GlobalConstVar.CV_PmsRes_0122000003__PrintDensity_CmdStyle__05_Cmd01Key_L5_Hex1B1273_IsY;
+                b.Permission_0122000005__PrintDensity_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0122000005__PrintDensity_CmdWStyle__05_Cmd01Key_L5_Hex1d73657463XX_IsY;
+                b.Permission_0122000050__PrintDensity_ValueDoStyle__Type = GlobalConstVar.CV_PmsRes_0122000050__PrintDensity_ValueDoStyle__01_55_75_95;
+                b.Permission_0123000005_PrintSpeed_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0123000005__PrintSpeed_CmdWStyle__05_Cmd01Key_L5_Hex1d73657473XX_IsY;
+                b.Permission_0128000005__ShutdownTime_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0128000005__ShutdownTime_CmdWStyle__05_Cmd01Key_L5_Hex1d73657474XXXX_IsY;
+            }, f =>
+            {
+                Assert.Equal(new[] { GlobalLangVar.SLang_Pos_00010071_11, "(75)", "", "120" }, Texts(f, "cmbPaperType", "cmbPrintDensity", "cmbPrintSpeed", "cmbPowerDown"));
+                Ui.Find<ComboBox>(f, "cmbPaperType").Text = GlobalLangVar.SLang_Pos_00010072_11;
+                Ui.Find<ComboBox>(f, "cmbPrintDensity").Text = "(95)";
+                Ui.Find<ComboBox>(f, "cmbPrintSpeed").Text = "5";
+                Ui.Find<ComboBox>(f, "cmbPowerDown").Text = "60";
+                Ui.Click(f, "btnSet");
+            });
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, shown);
+            lock (sim)
+            {
+                Assert.Equal(new[] { 2, 95, 5, 3600 }, new[] { sim.GsVals['p'], sim.GsVals['c'], sim.GsVals['s'], sim.GsVals['t'] });
+            }
+        }
+
+        /// <summary>
+        /// The power-off time goes to the printer in seconds and shows in minutes, on the L5
+        /// command path above and on the string-key path here.
+        /// </summary>
+        [Fact]
+        public void L5PowerOffTimeIsScaledBySixtyBothWays()
+        {
+            lock (sim)
+            {
+                sim.Vals["suspend_tm"] = Encoding.ASCII.GetBytes("7200");
+            }
+            Open<FormSetting_L5>("L5", "btnParameterSetting", null, f =>
+            {
+                GlobalCmnDalnerixVar.CurrBriteto.Permission_0128000003__ShutdownTime_CmdStyle__Type = GlobalConstVar.CV_PmsRes_0128000003__ShutdownTime_CmdStyle__02_StrKey_HM_C120_M11_IsY;
+                GlobalCmnDalnerixVar.CurrBriteto.Permission_0128000005__ShutdownTime_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0128000005__ShutdownTime_CmdWStyle__02_StrKey_HM_C120_M11_IsY;
+            }, f =>
+            {
+                Assert.Equal("120", Ui.Find<ComboBox>(f, "cmbPowerDown").Text);
+                Ui.Find<ComboBox>(f, "cmbPowerDown").Text = "60";
+                Ui.Click(f, "btnSet");
+            });
+            lock (sim)
+            {
+                Assert.Equal("3600", Encoding.ASCII.GetString(sim.Vals["suspend_tm"]));
+            }
+        }
+
+        /// <summary>
+        /// A single-item Set opens the port for its unlock, write, save and reset (factory mode
+        /// unlocks), and closes it again.
+        /// </summary>
+        [Fact]
+        public void T300ProBluetoothSingleSetOpensThePortForItsUnlockAndSave()
+        {
+            lock (sim)
+            {
+                sim.Keys[Key(0, Command_Key.PARA_bt_mode)] = new byte[] { 1 };
+            }
+            GlobalConst.IsFactory = true;
+            try
+            {
+                Open<FormSetBTFunction_T300PRO>("HM-T300PRO", "btnAdvancedSettings", "Bluetooth settings", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtBtMask").Text = "0ABC";
+                    Ui.Click(f, "btnSetBtMask");
+                    BasePrinter p = (BasePrinter)typeof(FormSetBTFunction_T300PRO).GetField("printer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    Assert.False(p.IsPortOpen);
+                });
+            }
+            finally
+            {
+                GlobalConst.IsFactory = false;
+            }
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess + Environment.NewLine + ResourceMine.WaitForRestaring }, shown);
+            lock (sim)
+            {
+                Assert.Equal(new[] { "unlock_para", "save_param_zone", "reset_printer" }, sim.Log);
+                Assert.Equal("0ABC\0\0\0\0", Encoding.ASCII.GetString(sim.Keys[Key(0, Command_Key.PARA_bt_svcmask)]));
+            }
+        }
+
+        /// <summary>
+        /// HM-T300PRO takes the int-key branch of FormSetting_T300. The main window opens
+        /// FormSetting_T300PRO for that model, so the dialog is opened here with such a printer.
+        /// </summary>
+        [Fact]
+        public void T300ProReadStaysOpenAndWritesIntKeys()
+        {
+            lock (sim)
+            {
+                sim.Keys[Key(1, Command_Key.PARA_bt_pwd)] = Encoding.ASCII.GetBytes("5678");
+                sim.Keys[Key(1, Command_Key.PARA_print_density)] = new byte[] { 2 };
+                sim.Keys[Key(1, Command_Key.PARA_character_code_page)] = new byte[] { 16 };
+                sim.Keys[Key(1, Command_Key.PARA_international_character)] = new byte[] { 3 };
+                sim.Keys[Key(1, Command_Key.PARA_paper_mode)] = new byte[] { 2 };
+                sim.Keys[Key(1, Command_Key.PARA_suspend_time)] = BitConverter.GetBytes(300);
+                sim.Keys[Key(1, Command_Key.PARA_power_off_time)] = BitConverter.GetBytes(600);
+                sim.Keys[Key(1, Command_Key.PARA_position_to_cut)] = BitConverter.GetBytes((short)320);
+            }
+            FormSetting_T300 dialog = new FormSetting_T300();
+            dialog.SetPrinter(Printer("HM-T300PRO", sim.Port));
+            Show(dialog, (FormSetting_T300 f) =>
+            {
+                Assert.Equal("5678", Ui.Find<TextBox>(f, "txtPassword").Text);
+                Assert.Equal(new[] { "2", "WPC1252", "UK", "Label" }, Texts(f, "comboBox1", "cmbCodepage", "cmbInternatCharSet", "cmbPaperType"));
+                Assert.Equal(new[] { "300", "600", "40" }, Texts(f, "txtStandBy", "txtPowerDown", "txtFeedAfterLocation"));
+                Ui.Find<ComboBox>(f, "comboBox1").Text = "1";
+                Ui.Find<ComboBox>(f, "cmbPaperType").SelectedIndex = 0;
+                Ui.Find<TextBox>(f, "txtFeedAfterLocation").Text = "25";
+                Ui.Click(f, "btnWrite");
+            });
+            Assert.Empty(shown);
+            // No answer is read after these writes: wait until the stand-in has taken the last.
+            for (int i = 0; i < 100; i++)
+            {
+                lock (sim)
+                {
+                    if (sim.Keys[Key(1, Command_Key.PARA_position_to_cut)].SequenceEqual(BitConverter.GetBytes((short)200)))
+                    {
+                        break;
+                    }
+                }
+                Thread.Sleep(20);
+            }
+            lock (sim)
+            {
+                Assert.Equal(new byte[] { 1 }, sim.Keys[Key(1, Command_Key.PARA_print_density)]);
+                Assert.Equal(new byte[] { 0 }, sim.Keys[Key(1, Command_Key.PARA_paper_mode)]);
+                Assert.Equal(BitConverter.GetBytes((short)200), sim.Keys[Key(1, Command_Key.PARA_position_to_cut)]);
+            }
+        }
+
+        /// <summary>
+        /// The 12 62 block counts only when it starts with 0x78 and bytes 254..255 hold the
+        /// little-endian sum of bytes 0..253; otherwise the dialog says which check failed.
+        /// </summary>
+        [Fact]
+        public void T300RefusesABlockWithoutItsHeaderOrChecksum()
+        {
+            byte[] badSum = new byte[256];
+            badSum[0] = 0x78;
+            badSum[254] = 0x79;
+            byte[] noHeader = new byte[256];
+            noHeader[0] = 0x77;
+            noHeader[254] = 0x77;
+            foreach (byte[] block in new[] { badSum, noHeader })
+            {
+                using (Device device = new Device(block))
+                {
+                    FormSetting_T300 dialog = new FormSetting_T300();
+                    dialog.SetPrinter(Printer("HM-T300", device.Port));
+                    Show(dialog, null);
+                }
+            }
+            Assert.Equal(new[] { ResourceMine.CheckCodeMismatched, ResourceMine.ReadDataNotSucess }, shown);
+        }
+
+        /// <summary>
+        /// X1 shows a density only from a 02 1D ... 03 reply whose CRC-32 (seed 0x35769521) fits.
+        /// </summary>
+        [Fact]
+        public void X1ShowsTheDensityOnlyWhenTheCrcFits()
+        {
+            uint crc = BasePrinter.crc32_GDL(0x35769521U, new byte[] { 95 }, 1);
+            foreach (uint sent in new[] { crc, crc ^ 1 })
+            {
+                byte[] reply = new byte[] { 0x02, 0x1D, 0x00, 0x01, 0x00, 95 }.Concat(BitConverter.GetBytes(sent)).Concat(new byte[] { 0x03 }).ToArray();
+                using (Device device = new Device(reply))
+                {
+                    Show(new FormSetting_X1(Printer("DL-X1", device.Port)), (FormSetting_X1 f) => shown.Add(Ui.Find<ComboBox>(f, "cmbPrintDensity").Text));
+                }
+            }
+            Assert.Equal(new[] { ResourceMine.DesHigh, "" }, shown);
+        }
+
+        /// <summary>
+        /// T300's number boxes take digits only and keep each value in the range its bytes hold.
+        /// </summary>
+        [Fact]
+        public void T300NumberBoxesTakeDigitsAndKeepTheirRange()
+        {
+            using (FormSetting_T300 f = new FormSetting_T300())
+            {
+                MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (char c in ".7-")
+                {
+                    KeyPressEventArgs e = new KeyPressEventArgs(c);
+                    keyPress.Invoke(Ui.Find<TextBox>(f, "txtStandBy"), new object[] { e });
+                    Assert.Equal(c != '7', e.Handled);
+                }
+                string[] boxes = { "txtStandBy", "txtPowerDown", "txtFeedAfterLocation", "txtLabelPWM" };
+                foreach (string box in boxes)
+                {
+                    Ui.Find<TextBox>(f, box).Text = " ";
+                }
+                Assert.Equal(new[] { "10", "0", "0", "0" }, Texts(f, boxes));
+                foreach (string box in boxes)
+                {
+                    Ui.Find<TextBox>(f, box).Text = "99999";
+                }
+                Assert.Equal(new[] { "9999", "9999", "8191", "100" }, Texts(f, boxes));
+            }
+        }
+
+        /// <summary>
+        /// Presses a button of the main window for the model once per job; each time the dialog T
+        /// opens (through Advanced settings' button when one is named) and gets the next job.
+        /// </summary>
+        private void Open<T>(string model, string button, string advancedButton, params Action<T>[] jobs) where T : Form
+        {
+            FormFunctionTest main = Ui.MainWindow(model, sim.Port);
+            try
+            {
+                foreach (Action<T> job in jobs)
+                {
+                    Ui.Run(() => Ui.Click(main, button), Handle(job, advancedButton));
+                }
+            }
+            finally
+            {
+                main.Close();
+            }
+            Check(jobs.Length);
+        }
+
+        /// <summary>
+        /// Shows the dialog; job null only closes it if it stays open.
+        /// </summary>
+        private void Show<T>(T dialog, Action<T> job) where T : Form
+        {
+            Ui.Run(() => dialog.ShowDialog(), Handle(job ?? (f => { }), null));
+            Check(job == null ? ran : 1);
+        }
+
+        private void Check(int times)
+        {
+            if (failure != null)
+            {
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            }
+            Assert.Equal(times, ran);
+            ran = 0;
+        }
+
+        /// <summary>
+        /// Message boxes are recorded and closed; in Advanced settings the named button is
+        /// clicked; the dialog T gets the job. Both run from the window's own message loop, so the
+        /// windows they open come here too, and the window is closed after.
+        /// </summary>
+        private Func<Form, bool> Handle<T>(Action<T> job, string advancedButton) where T : Form
+        {
+            return f =>
+            {
+                if (Ui.IsMessageBox(f))
+                {
+                    shown.Add(Ui.Text(f));
+                    f.Close();
+                }
+                else if (f is FormAdvancedSettings)
+                {
+                    Later(f, () => f.Controls.OfType<Button>().Single(b => b.Text == advancedButton).PerformClick());
+                }
+                else if (f is T)
+                {
+                    ran++;
+                    Later(f, () => job((T)f));
+                }
+                return true;
+            };
+        }
+
+        private void Later(Form f, Action action)
+        {
+            f.BeginInvoke((Action)delegate
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    failure = failure ?? e;
+                }
+                finally
+                {
+                    f.Close();
+                }
+            });
+        }
+
+        private static string[] Texts(Form f, params string[] names)
+        {
+            return names.Select(n => f.Controls.Find(n, true).Single().Text).ToArray();
+        }
+
+        private static BasePrinter Printer(string model, int port)
+        {
+            BasePrinter p = PrinterUtility.CreatePrinterObject(model);
+            p.SetPortsettings("TCPIP,127.0.0.1," + port);
+            return p;
+        }
+
+        private static int Key(int area, short key)
+        {
+            return area << 16 | (ushort)key;
+        }
+
+        /// <summary>
+        /// Writes 16-bit values low byte first from offset.
+        /// </summary>
+        private static void Put(byte[] b, int offset, params int[] values)
+        {
+            foreach (int v in values)
+            {
+                b[offset++] = (byte)v;
+                b[offset++] = (byte)(v >> 8);
+            }
+        }
+
+        /// <summary>
+        /// A device that answers every request with the same bytes, for replies the stand-in
+        /// never gives.
+        /// </summary>
+        private class Device : IDisposable
+        {
+            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+
+            public Device(byte[] answer)
+            {
+                listener.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            using (TcpClient c = listener.AcceptTcpClient())
+                            {
+                                NetworkStream s = c.GetStream();
+                                byte[] b = new byte[4096];
+                                while (s.Read(b, 0, b.Length) > 0)
+                                {
+                                    s.Write(answer, 0, answer.Length);
+                                }
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public int Port
+            {
+                get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
+            }
+
+            public void Dispose()
+            {
+                listener.Stop();
+            }
+        }
+    }
+}
