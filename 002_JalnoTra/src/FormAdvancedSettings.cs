@@ -25,7 +25,8 @@ namespace JalnoTra
             MaximizeBox = false;
             MinimizeBox = false;
             ClientSize = new System.Drawing.Size(360, 40);
-            AddButton("Protocol test", delegate { FormCommands frm = new FormCommands(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
+            // Modeless: FormCommands hides itself on closing, and a hidden modal one leaves this window disabled (Mono).
+            AddButton("Protocol test", delegate { FormCommands frm = new FormCommands(); frm.SetPrinter(M_BritetoObj); frm.Show(); });
             AddButton("Serial settings", delegate { BRITETO.Printer.Settings.FormBritetoComSet frm = new BRITETO.Printer.Settings.FormBritetoComSet(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
             AddButton("RJ45 serial settings", delegate { BRITETO.Printer.Settings.FormBritetoComSet_Pos_IntKey_TP80BR frm = new BRITETO.Printer.Settings.FormBritetoComSet_Pos_IntKey_TP80BR(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
             AddButton("Weighing functions", delegate { FormWeightFunctionSet frm = new FormWeightFunctionSet(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });

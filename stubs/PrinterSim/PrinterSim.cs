@@ -47,7 +47,7 @@ namespace Stubs
         public int MemoryTotal = 512 * 1024, FlashTotal = 2048 * 1024;
         /// <summary>Firmware received through do "opfw_ota".</summary>
         public readonly List<byte> Firmware = new List<byte>();
-        /// <summary>Actions done: do names, ZZZFRONT, RUN, print image.</summary>
+        /// <summary>Actions done: do names, ZZZFRONT, RUN, print image, print queue.</summary>
         public readonly List<string> Log = new List<string>();
         /// <summary>Set when enter-DFU (GS u U 0xAA or ZZZDFUMODE) was received.</summary>
         public volatile bool DfuRequested;
@@ -229,6 +229,12 @@ namespace Stubs
             if (m.Groups[1].Value == "setval")
             {
                 Vals[name] = Latin1.GetBytes(m.Groups[3].Value);
+                if (name == "queue_print")
+                {
+                    // Prints the queue number and pushes it back, text and 00.
+                    Log.Add("print queue " + m.Groups[3].Value);
+                    return Reply(s, Text("", Vals[name]), used);
+                }
                 return used;
             }
             if (m.Groups[1].Value == "getval")

@@ -448,8 +448,7 @@ namespace BRITETO.Printer
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "part02-str:" + Command_Key.Set_CMD.Replace("\r", "\\r").Replace("\n", "\\n");
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-len:" + tmpvBArr.Length.ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-HexStr:" + tmpvM;
-                // The label reads part01 for the second part; only the text shown is affected.
-                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part01-Index:" + tmpvBArrIndex.ToString();
+                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-Index:" + tmpvBArrIndex.ToString();
                 tmpvBArrIndex = tmpvBArrIndex + tmpvBArr.Length;
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "~" + (tmpvBArrIndex - 1).ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + Environment.NewLine;
@@ -593,7 +592,7 @@ namespace BRITETO.Printer
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "part02-str:" + Command_Key.Set_CMD.Replace("\r", "\\r").Replace("\n", "\\n");
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-len:" + tmpvBArr.Length.ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-HexStr:" + tmpvM;
-                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part01-Index:" + tmpvBArrIndex.ToString();
+                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-Index:" + tmpvBArrIndex.ToString();
                 tmpvBArrIndex = tmpvBArrIndex + tmpvBArr.Length;
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "~" + (tmpvBArrIndex - 1).ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + Environment.NewLine;
@@ -733,7 +732,7 @@ namespace BRITETO.Printer
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "part02-str:" + Command_Key.Set_CMD.Replace("\r", "\\r").Replace("\n", "\\n");
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-len:" + tmpvBArr.Length.ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-HexStr:" + tmpvM;
-                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part01-Index:" + tmpvBArrIndex.ToString();
+                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-Index:" + tmpvBArrIndex.ToString();
                 tmpvBArrIndex = tmpvBArrIndex + tmpvBArr.Length;
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "~" + (tmpvBArrIndex - 1).ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + Environment.NewLine;
@@ -875,7 +874,7 @@ namespace BRITETO.Printer
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "part02-str:" + Command_Key.Set_CMD.Replace("\r", "\\r").Replace("\n", "\\n");
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-len:" + tmpvBArr.Length.ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-HexStr:" + tmpvM;
-                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part01-Index:" + tmpvBArrIndex.ToString();
+                tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + " ,part02-Index:" + tmpvBArrIndex.ToString();
                 tmpvBArrIndex = tmpvBArrIndex + tmpvBArr.Length;
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + "~" + (tmpvBArrIndex - 1).ToString();
                 tmpvIKeyCmdTipStr = tmpvIKeyCmdTipStr + Environment.NewLine;

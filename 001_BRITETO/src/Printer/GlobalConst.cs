@@ -107,7 +107,7 @@ namespace BRITETO.Printer
         public const string FTN_Density_ShowRangeStyle__01_ToAddOne = ",";
         public const string FTN_DevDOSaveParamZone = ",DL-888TW,TP80BR,";
         public const string FTN_DevGetValSleepType1 = ",";
-        public const string FTN_DevReadDoActiveRes = ",";
+        public const string FTN_DevReadDoActiveRes = ",DL-888TW,";
         public const string FTN_DevReadSetKeyRes = ",";
         public const string FTN_Down_Firmware_TipWhenSelFile1__01_CheckVer = ",";
         public const string FTN_ExpressState_04_IsY = ",";
