@@ -35,6 +35,8 @@ namespace JalnoTra
             AddButton("X1 settings", delegate { new BRITETO.PrinterSetting.FormSetting_X1(M_BritetoObj).ShowDialog(); });
             AddButton("Paper width", delegate { new FormPaperWidthSetting(M_BritetoObj).ShowDialog(); });
             AddButton("Printer status", delegate { FormPrinterStatus frm = new FormPrinterStatus(); frm.WhichProtocol = M_WhichProtocol; frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
+            AddButton("USB speed test", delegate { FormMain_Udst.CreateGFrmMain_Udst(); FormMain_Udst.GFrmMain_Udst.SetPrinter(M_BritetoObj); FormMain_Udst.GFrmMain_Udst.ShowDialog(); FormMain_Udst.FreeGFrmMain_Udst(); });
+            AddButton("TSPL files", delegate { BRITETO.PrinterSetting.FormTempletManage frm = new BRITETO.PrinterSetting.FormTempletManage(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
         }
 
         private void AddButton(string tmpfText, EventHandler tmpfClick)

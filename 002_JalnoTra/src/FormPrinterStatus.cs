@@ -486,11 +486,11 @@ namespace JalnoTra
             {
                 star += MyResources.IsNormal + "\r\n";
             }
-            // Example: byte 7 = 0x1F gives rett 0x08 and reb 0x0F, so result = (0x08 & 0x0F) >> 1
-            // = 4.
+            // The ETB counter sits in bits 1-3 and 5-6 of byte 7 (bits 0, 4 and 7 are 0): byte 7 =
+            // 0x2E gives rett 0x10 and reb 0x0E, so result = (0x10 | 0x0E) >> 1 = 15.
             byte rett = (byte)((readSTARStatus[7] & 0xF0) >> 1);
             byte reb = (byte)(readSTARStatus[7] & 0x0F);
-            int result = ((rett & reb) >> 1);
+            int result = ((rett | reb) >> 1);
             star += MyResources.ETBCommandCount + result + "\r\n";
             txtBoxPrinterStatus.Text = star;
 

@@ -113,6 +113,10 @@ namespace BRITETO.PrinterSetting
             // When the user declines or nothing is chosen in the handled branches, the command
             // stays empty, zero bytes are written and the list still refreshes.
             byte[] sSendBtye = Encoding.GetEncoding("ASCII").GetBytes(sCommand);
+            if (!printer.IsPortOpen)
+            {
+                printer.OpenPort();
+            }
             printer.WriteData(sSendBtye, sSendBtye.Length);
             // Gives the printer time to act on the delete before the file list is asked for again.
             Thread.Sleep(300);
