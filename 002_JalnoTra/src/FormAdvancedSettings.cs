@@ -26,6 +26,9 @@ namespace JalnoTra
             MinimizeBox = false;
             ClientSize = new System.Drawing.Size(360, 40);
             AddButton("Protocol test", delegate { FormCommands frm = new FormCommands(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
+            AddButton("Firmware update (DFU file)", delegate { new FormDownOpFirmware(M_BritetoObj).ShowDialog(); });
+            AddButton("USB DFU update", delegate { new FormDFU(M_BritetoObj).ShowDialog(); });
+            AddButton("Download key", delegate { new FormDownloadKey(M_BritetoObj).ShowDialog(); });
             AddButton("Serial settings", delegate { BRITETO.Printer.Settings.FormBritetoComSet frm = new BRITETO.Printer.Settings.FormBritetoComSet(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
             AddButton("RJ45 serial settings", delegate { BRITETO.Printer.Settings.FormBritetoComSet_Pos_IntKey_TP80BR frm = new BRITETO.Printer.Settings.FormBritetoComSet_Pos_IntKey_TP80BR(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });
             AddButton("Weighing functions", delegate { FormWeightFunctionSet frm = new FormWeightFunctionSet(); frm.SetPrinter(M_BritetoObj); frm.ShowDialog(); });

@@ -558,9 +558,10 @@ namespace JalnoTra {
             if (string.IsNullOrEmpty(result))
             {
                 MessageBox.Show("The server does not have permissions configured！");
+                return "";
             }
             string json = Base64Helper.Base64Decode(result);
-            AllaVelDto mAllaVelDto = null;
+            AllaVelDto mAllaVelDto = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<AllaVelDto>(json);
             if (mAllaVelDto.Code != 200)
             {
                 MessageBox.Show("The request failed");

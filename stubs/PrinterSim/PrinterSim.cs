@@ -45,11 +45,15 @@ namespace Stubs
         public readonly SortedDictionary<string, byte[]> MemoryFiles = new SortedDictionary<string, byte[]>();
         public readonly SortedDictionary<string, byte[]> FlashFiles = new SortedDictionary<string, byte[]>();
         public int MemoryTotal = 512 * 1024, FlashTotal = 2048 * 1024;
-        /// <summary>Firmware received through do "opfw_ota".</summary>
+        /// <summary>Firmware received through do "opfw_ota" or the P1_A file frames.</summary>
         public readonly List<byte> Firmware = new List<byte>();
+        /// <summary>Firmware packets past this size are refused.</summary>
+        public int FirmwareCapacity = 16 * 1024 * 1024;
+        /// <summary>The image downloaded in DFU mode (USBMan's DFU lines).</summary>
+        public readonly List<byte> DfuImage = new List<byte>();
         /// <summary>Actions done: do names, ZZZFRONT, RUN, print image.</summary>
         public readonly List<string> Log = new List<string>();
-        /// <summary>Set when enter-DFU (GS u U 0xAA or ZZZDFUMODE) was received.</summary>
+        /// <summary>DFU mode: set by enter-DFU (GS u U 0xAA or ZZZDFUMODE), cleared by DFU LEAVE.</summary>
         public volatile bool DfuRequested;
 
         private TcpListener listener;
@@ -108,6 +112,7 @@ namespace Stubs
             public readonly List<byte> Pending = new List<byte>();
             public Stream Out;
             public long OtaLeft, OtaNext;
+            public int P1aNext;
         }
 
         private void Serve(TcpClient c)
@@ -177,9 +182,11 @@ namespace Stubs
                 Rule(Hex("1D 75 55 AA"), () => { DfuRequested = true; return 4; }),
                 Rule(Hex("1D 28 4C"), () => Need(b, 5, () => NvGraphics(s, b, 5, b[3] | b[4] << 8))),
                 Rule(Hex("1D 38 4C"), () => Need(b, 7, () => NvGraphics(s, b, 7, BitConverter.ToInt32(b, 3)))),
+                Rule(Hex("02 00"), () => Need(b, 4, () => Need(b, 9 + (b[2] | b[3] << 8), () => P1a(s, b, b[2] | b[3] << 8)))),
                 Rule(Hex("02"), () => Need(b, 5, () => b[2] != 0 ? 1 : Need(b, 10 + (b[3] | b[4] << 8), () => X1(s, b, b[3] | b[4] << 8)))),
                 Rule(Latin1.GetBytes("DOWNLOAD "), () => Download(b)),
                 Rule(Latin1.GetBytes("ZZZ"), () => Line(s, b)),
+                Rule(Latin1.GetBytes("DFU "), () => DfuLine(s, b)),
                 Rule(Latin1.GetBytes("KILL "), () => Line(s, b)),
                 Rule(Latin1.GetBytes("RUN "), () => Line(s, b)),
             };
@@ -282,7 +289,8 @@ namespace Stubs
             {
                 int len = BitConverter.ToInt32(b, 4);
                 byte[] data = b.Skip(12).Take(len).ToArray();
-                bool ok = len > 0 && BitConverter.ToInt32(b, 0) == s.OtaNext && BitConverter.ToInt32(b, 8) == data.Sum(x => x);
+                bool ok = len > 0 && BitConverter.ToInt32(b, 0) == s.OtaNext && BitConverter.ToInt32(b, 8) == data.Sum(x => x)
+                    && Firmware.Count + len <= FirmwareCapacity;
                 if (ok)
                 {
                     Firmware.AddRange(data);
@@ -291,6 +299,71 @@ namespace Stubs
                 }
                 return Reply(s, Answer(ok ? (byte)0 : (byte)1), 12 + len);
             }));
+        }
+
+        /// <summary>
+        /// P1_A frame 02 00 len16 payload crc32 03 (CRC as X1's, over the payload): 01 starts a
+        /// file, 02 + packet number LE32 + data adds the next packet. Answered 02 cmd 00 01 00
+        /// status crc32 03, status 0 = OK, 1 = refused. A frame with a wrong end or CRC is dropped.
+        /// </summary>
+        private int P1a(Session s, byte[] b, int len)
+        {
+            byte[] p = b.Skip(4).Take(len).ToArray();
+            if (len == 0 || b[8 + len] != 0x03 || BitConverter.ToUInt32(b, 4 + len) != Crc(p))
+            {
+                return 1;
+            }
+            bool ok = p[0] == 0x01;
+            if (ok)
+            {
+                Firmware.Clear();
+                s.P1aNext = 0;
+            }
+            if (p[0] == 0x02 && len >= 5 && BitConverter.ToInt32(p, 1) == s.P1aNext && Firmware.Count + len - 5 <= FirmwareCapacity)
+            {
+                Firmware.AddRange(p.Skip(5));
+                s.P1aNext++;
+                ok = true;
+            }
+            byte st = ok ? (byte)0 : (byte)1;
+            return Reply(s, new byte[] { 0x02, p[0], 0x00, 0x01, 0x00, st }.Concat(BitConverter.GetBytes(Crc(new[] { st }))).Concat(new byte[] { 0x03 }).ToArray(), 9 + len);
+        }
+
+        /// <summary>
+        /// USBMan's DFU lines, answered in DFU mode: STATUS ("DFU 1"/"DFU 0"), ERASE size, DNLOAD
+        /// offset length + data (the next part of DfuImage), LEAVE; "OK", else "ERROR".
+        /// </summary>
+        private int DfuLine(Session s, byte[] b)
+        {
+            int end = IndexOf(b, Hex("0D 0A"), 0);
+            if (end < 0)
+            {
+                return 0;
+            }
+            string[] w = Latin1.GetString(b, 0, end).Split(' ');
+            int used = end + 2;
+            if (w[1] == "STATUS")
+            {
+                return Reply(s, Latin1.GetBytes(DfuRequested ? "DFU 1\r\n" : "DFU 0\r\n"), used);
+            }
+            int len = w[1] == "DNLOAD" ? int.Parse(w[3]) : 0;
+            return Need(b, used + len, () =>
+            {
+                bool ok = DfuRequested && (w[1] == "ERASE" || w[1] == "LEAVE" || (w[1] == "DNLOAD" && int.Parse(w[2]) == DfuImage.Count));
+                if (ok && w[1] == "ERASE")
+                {
+                    DfuImage.Clear();
+                }
+                if (ok && w[1] == "DNLOAD")
+                {
+                    DfuImage.AddRange(b.Skip(used).Take(len));
+                }
+                if (ok && w[1] == "LEAVE")
+                {
+                    DfuRequested = false;
+                }
+                return Reply(s, Latin1.GetBytes(ok ? "OK\r\n" : "ERROR\r\n"), used + len);
+            });
         }
 
         /// <summary>

@@ -135,8 +135,8 @@ namespace BRITETO.Printer
         #region BritetoFirmware_DownStyle__01_P1_A
         /// <summary>
         /// Sends the file in frames of up to 1024 data bytes each. It returns false on a missing
-        /// file, on cancellation or on a reported error. A write failure during the start frame is
-        /// thrown to the caller instead of being reported as an event.
+        /// file, on cancellation or on a reported error; a failed start frame is reported as an error
+        /// too.
         /// </summary>
         public bool BasePrinter__BritetoFirmware_DownStyle__01_P1_A(string tmpf_fileName)
         {
@@ -179,6 +179,8 @@ namespace BRITETO.Printer
 
             #endregion -端口处理-(连接接口)(切换接口等,可能会遇上报告症状)--End--
 
+            try
+            {
             #region 1 传输开始--Begin--
             // Stale input is drained before the start frame is sent, so the first reply read
             // belongs to this transfer.
@@ -207,6 +209,7 @@ namespace BRITETO.Printer
             try
             {
                 printer.WriteData(tmpByteA00, 0, tmpByteA00.Length);
+                BritetoFirmware_DownStyle__01_P1_A__Head_ReadResponse(ref tmpResSuccIsY, 11, true, 0, false, 0, false);
             }
             catch (Exception tmpWriteException)
             {
@@ -238,8 +241,6 @@ namespace BRITETO.Printer
             #endregion --进度条相关--End--
 
             #region -传送数据Body-(读写问题)(传送和响应)--Begin--
-            try
-            {
                 
                 #region --进度条相关--Begin--
                 e.EventType = DownloadNoticeEventType.OpenPort;
@@ -329,7 +330,6 @@ namespace BRITETO.Printer
                         tmpCopyOffset1 = 4;
                         System.Array.Copy(tmpByteA01, 0, tmpByteA00, tmpCopyOffset1, tmpByteA01.Length);
                         BritetoOpRalrizaP1A.SetPartAa__Ralriza__Tail(ref tmpByteA00, tmpByteA01);
-                        printer.WriteData(tmpByteA00, 0, tmpByteA00.Length);
                         #endregion 根据协议部位需求进行组包(封包,实行组装)--End--
 
                         #region 尝试发送
@@ -341,6 +341,7 @@ namespace BRITETO.Printer
                             try
                             {
                                 printer.WriteData(tmpByteA00, 0, tmpByteA00.Length);
+                                BritetoFirmware_DownStyle__01_P1_A__Body_ReadResponse(ref tmpReformRes1__PublicValue001, 11, true, 0, false, 0, false, j, totalPackageCountWithCurentFile);
                             }
                             catch (Exception tmpWriteException)
                             {
@@ -516,10 +517,10 @@ namespace BRITETO.Printer
             while (true);
 
             // A short read counts as failure and throws. With an exact length enabled, it throws
-            // only if fewer reads than that value were made.
+            // only if fewer bytes than that value came.
             if (tmpfResponseLen_Enabled)
             {
-                if (((actualBytesToReadCount > 0) && (ReadCount1 < tmpfResponseLen_Value)))
+                if (((actualBytesToReadCount > 0) && (actualBytesToReadOffset < tmpfResponseLen_Value)))
                 {
                     tmpSuccIsY001 = true;
                 }
@@ -536,6 +537,7 @@ namespace BRITETO.Printer
                                         ExceptionAction.All);
             }
             GlobalCmnVar.TempLog(ts.ToString());
+            tmpfResSuccIsY = true;
         }
 
 
@@ -666,6 +668,8 @@ namespace BRITETO.Printer
                     ResourceMine.DownloadFontConnectError,
                     ExceptionAction.All);
             }
+            // Accepted: 02 ? 00, length 1, status 0 with its CRC, 03.
+            tmpfResSuccIsY = tmp6 == 0x02 && tmp8 == 0x00 && tmp10 == 1 && tmp12 == 0 && tmp_crc32 == tmp11 && tmp9 == 0x03;
            
         }
 

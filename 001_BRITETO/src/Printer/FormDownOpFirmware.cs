@@ -75,6 +75,14 @@ namespace BRITETO.Printer
             {
                 ok = DownOpFirmware(txtSelectedFile.Text);
             }
+            else if (DownFileType == "DFU")
+            {
+                // The form's own file type: the file goes out in the frames of download style 01.
+                BritetoFirmware_DownStyle__01_P1_A p1a = new BritetoFirmware_DownStyle__01_P1_A();
+                p1a.SetPrinter(printer);
+                p1a.BasePrinter__SetDownloadEvent(lblStatus, ReceiveNotice);
+                ok = p1a.BasePrinter__BritetoFirmware_DownStyle__01_P1_A(txtSelectedFile.Text);
+            }
             // When an error was already shown through ReceiveNotice, isShowErr is true, which
             // stops a second message box from appearing.
             if (lblStatus != null && !isShowErr) 
@@ -189,6 +197,9 @@ namespace BRITETO.Printer
             this.btnDownload.Visible = false;
             this.btnCancel.Visible = true;
             ok = false;
+            // A cancel stays set until the next download starts, so the run it stopped is not
+            // reported as done.
+            this.CancelCommunication = false;
 
             // The transfer runs on a background thread, so the UI stays responsive and the process
             // can exit without waiting for it.
@@ -566,7 +577,7 @@ namespace BRITETO.Printer
                             if (!run_result)
                             {
                                 s = BRITETO.Printer.PrinterConfigure.ResourceMine.DownloadFontAsFileCodeError;
-                                s = GetStrFromFLenAndDownedLen(mi_TotalFileSize, j);
+                                s = s + " " + GetStrFromFLenAndDownedLen(mi_TotalFileSize, j);
                                 s = s + " (" + (cPackIdx + 1) + "/" + iTotalPackageCount + ")";
                                 throw new ExceptionData(s, ExceptionAction.All);
                             }
@@ -610,10 +621,6 @@ namespace BRITETO.Printer
                     e.EventType = DownloadNoticeEventType.ClosePort; /////////通知已经关闭打印机连接端口
                     this.FireDownloadEvent(e);
                 }
-                // The cancel flag is reset here, before the check below. As a result that check
-                // always sees false, and a cancelled run that leaves the loop normally still
-                // reports a success or failure event.
-                this.CancelCommunication = false;
             }
             if (!this.CancelCommunication)
             {
