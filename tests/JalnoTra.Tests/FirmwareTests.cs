@@ -36,7 +36,6 @@ namespace JalnoTra.Tests
         {
             sim.Stop();
             keys.Stop();
-            Standard.company = OemCompany.BRITETO;
             Directory.Delete(dir, true);
         }
 
@@ -153,18 +152,17 @@ namespace JalnoTra.Tests
         }
 
         /// <summary>
-        /// USB DFU update for ELGIN i9 (an Elgin edition model) whose firmware is 1.05: picks the
+        /// USB DFU update for LORVITEC i9 whose firmware is 1.05: picks the
         /// file, downloads once the DFU device is there. status gets the texts of lblStatus.
         /// </summary>
         private List<string> Dfu(string file, List<string> status)
         {
-            Standard.company = OemCompany.Elgin;
             lock (sim)
             {
                 sim.Vals["printer_version"] = System.Text.Encoding.ASCII.GetBytes("1.05 20200301");
             }
             int step = 0;
-            return Run("ELGIN i9", "USB DFU update", f =>
+            return Run("LORVITEC i9", "USB DFU update", f =>
             {
                 if (!(f is FormDFU))
                 {

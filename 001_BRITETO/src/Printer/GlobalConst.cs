@@ -109,7 +109,7 @@ namespace BRITETO.Printer
         public const string FTN_DevGetValSleepType1 = ",";
         public const string FTN_DevReadDoActiveRes = ",DL-888TW,";
         public const string FTN_DevReadSetKeyRes = ",";
-        public const string FTN_Down_Firmware_TipWhenSelFile1__01_CheckVer = ",ELGIN i9,LORVITEC i9,";
+        public const string FTN_Down_Firmware_TipWhenSelFile1__01_CheckVer = ",LORVITEC i9,";
         public const string FTN_ExpressState_04_IsY = ",";
         public const string FTN_ExpressState_05_IsY = ",";
         public const string FTN_FeedAfterLocation_SupportStyle__01_IsY = ",DL-888TW,";

@@ -113,7 +113,7 @@ namespace BRITETO.Printer
             , "P2Z1",//20191024
             "MT810",//20191024
             "LM31" //22903 20200421
-            ,"DL-888TW","DL-X1","DL-X3","TP80BR"
+            ,"DL-888TW","DL-X1","DL-X3","TP80BR","LORVITEC i9"
             #endregion
         };
 
