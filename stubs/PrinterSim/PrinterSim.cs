@@ -51,7 +51,7 @@ namespace Stubs
         public int FirmwareCapacity = 16 * 1024 * 1024;
         /// <summary>The image downloaded in DFU mode (USBMan's DFU lines).</summary>
         public readonly List<byte> DfuImage = new List<byte>();
-        /// <summary>Actions done: do names, ZZZFRONT, RUN, print image, print queue.</summary>
+        /// <summary>Actions done: do names, ZZZFRONT, RUN, print image, print queue, emulation switch.</summary>
         public readonly List<string> Log = new List<string>();
         /// <summary>DFU mode: set by enter-DFU (GS u U 0xAA or ZZZDFUMODE), cleared by DFU LEAVE.</summary>
         public volatile bool DfuRequested;
@@ -172,7 +172,7 @@ namespace Stubs
                 Rule(Hex("1B 1E 7B 7D 05"), () => Reply(s, StarStatus, 5)),
                 Rule(Hex("1B 12 73"), () => Reply(s, L5Para(), 3)),
                 Rule(Hex("1B 1B 08"), () => Reply(s, new[] { RealTimeStatus[0] }, 3)),
-                Rule(Hex("1B 1B 80"), () => Need(b, 4, () => 4)),
+                Rule(Hex("1B 1B 80"), () => Need(b, 4, () => { Log.Add("emulation " + (b[3] == 1 ? "Star" : "ESC")); return 4; })),
                 Rule(Hex("1D 72 01"), () => Reply(s, new[] { RealTimeStatus[3] }, 3)),
                 Rule(Hex("1D 49 41"), () => Reply(s, Text("_", Val("printer_version")), 3)),
                 Rule(Hex("1D 49 43"), () => Reply(s, Text("_", Val("printer_name")), 3)),

@@ -84,6 +84,13 @@ namespace JalnoTra.Tests
         }
 
         [Fact]
+        public void ManageImagesSwitchesAStarModelToStarAndBack()
+        {
+            Assert.Equal(new[] { "FormManageImages" }, Press("MPTEII", "btnManageImage"));
+            Assert.Equal(new[] { "emulation Star", "emulation ESC" }, sim.Log.FindAll(l => l.StartsWith("emulation")));
+        }
+
+        [Fact]
         public void ButtonWithNoPrinterSelectedAsksForOne()
         {
             Assert.Equal(new[] { "Please select a printer." }, Press(null, "btnOfMainFm_btnHeadLength"));
