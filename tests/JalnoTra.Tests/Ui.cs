@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,6 +18,16 @@ namespace JalnoTra.Tests
     /// </summary>
     public static class Ui
     {
+        /// <summary>
+        /// Mono's file dialog reopens the folder it showed last (kept in ~/.mono/mwf_config); the
+        /// folder of an earlier, deleted checkout makes its Open button fail, so a run starts
+        /// without that memory.
+        /// </summary>
+        static Ui()
+        {
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
+        }
+
         /// <summary>
         /// Runs action; every window opened meanwhile is passed to onOpen on each tick until
         /// onOpen returns true (it has dealt with the window, usually by closing it).
