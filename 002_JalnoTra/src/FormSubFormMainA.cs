@@ -46,12 +46,12 @@ namespace JalnoTra
     {
         public static PrinterGDS CreatePrinterGDS(BasePrinter tmpfPrint)
         {
-            return new PrinterGDS(tmpfPrint);
+            return FormPrinterTest_OrSubFormMainA.CreatePrinterGDS(tmpfPrint);
         }
 
         public static bool GetIsGDS(string tmpfModelName)
         {
-            return GlobalConst.IsGDS.Contains("," + tmpfModelName + ",");
+            return FormPrinterTest_OrSubFormMainA.GetIsGDS(tmpfModelName);
         }
 
         public static void Action_Do_btnStartLearn(bool tmpfIsSubForm, BasePrinter tmpfPrint, PrinterGDS tmpfGds, string tmpfModelName, bool tmpfIsGDS, bool tmpfPara1, bool tmpfPara2, bool tmpfPara3)

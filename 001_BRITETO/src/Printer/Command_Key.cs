@@ -149,8 +149,7 @@ namespace BRITETO.Printer
         /// </summary>
         public bool DoActive(string Active)
         {
-            string s = Begin_CMD + "do " + Active + CMD_End;
-            return printer.WriteData(Encoding.ASCII.GetBytes(s), s.Length);
+            return new PrinterGDS(printer).DoActive(Active);
         }
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace BRITETO.Printer
 
         public static bool CharIsOkForNumber(char tmpfChar)
         {
-            return tmpfChar >= '0' && tmpfChar <= '9';
+            return CharIsOkForNum(tmpfChar);
         }
 
         /// <summary>
