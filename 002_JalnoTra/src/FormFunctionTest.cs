@@ -62,6 +62,7 @@ namespace JalnoTra {
             GlobalCmnDalnerixVar.CurrBriteto.InitPara_TheModelName();
             GlobalCmnDalnerixVar.CurrBriteto.TheModelName = type;
             GlobalCmnDalnerixVar.CurrBriteto.SetPrinterDefNameForDifferenceFunction(type);
+            GlobalCmdsVar.Cmds_SetPrinterDefName(type);
             GlobalCmnDalnerixVar.CurrBriteto.DoAfterInitPara_TheModelName();
             bool done = false, enabled = false;
             btnManageImage.Enabled = !GlobalCmnDalnerixVar.CurrBriteto.GetEnabledByBriteto_FormFunctionTest_btnManageImage(ref done, ref enabled) || enabled;

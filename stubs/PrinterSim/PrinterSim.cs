@@ -51,7 +51,7 @@ namespace Stubs
         public int FirmwareCapacity = 16 * 1024 * 1024;
         /// <summary>The image downloaded in DFU mode (USBMan's DFU lines).</summary>
         public readonly List<byte> DfuImage = new List<byte>();
-        /// <summary>Actions done: do names, ZZZFRONT, RUN, print image, print queue, emulation switch.</summary>
+        /// <summary>Actions done: do names, ZZZFRONT, RUN, print image, print queue, emulation switch, table commands.</summary>
         public readonly List<string> Log = new List<string>();
         /// <summary>DFU mode: set by enter-DFU (GS u U 0xAA or ZZZDFUMODE), cleared by DFU LEAVE.</summary>
         public volatile bool DfuRequested;
@@ -189,6 +189,7 @@ namespace Stubs
                 Rule(Latin1.GetBytes("DFU "), () => DfuLine(s, b)),
                 Rule(Latin1.GetBytes("KILL "), () => Line(s, b)),
                 Rule(Latin1.GetBytes("RUN "), () => Line(s, b)),
+                Rule(Latin1.GetBytes("CMDNO "), () => Line(s, b)),
             };
             foreach (var r in rules)
             {
@@ -269,7 +270,8 @@ namespace Stubs
 
         /// <summary>
         /// Values that come back raw: manu_id [id, 00], pack_length LE32, print_width 1 byte,
-        /// printer_status 20 bytes; any other key is its text and 00.
+        /// printer_status 20 bytes; print_speed is the speed of GS "set s"; any other key is its
+        /// text and 00.
         /// </summary>
         private byte[] GetVal(string name)
         {
@@ -281,6 +283,7 @@ namespace Stubs
                 case "pack_length": return BitConverter.GetBytes(n);
                 case "print_width": return new[] { (byte)n };
                 case "printer_status": return Fit(Val(name), 20);
+                case "print_speed": return Text("", Latin1.GetBytes(Get(GsVals, 's').ToString()));
             }
             return Text("", Val(name));
         }
@@ -485,7 +488,7 @@ namespace Stubs
         }
 
         /// <summary>
-        /// One text command up to CR or LF (ZZZ..., KILL, RUN).
+        /// One text command up to CR or LF (ZZZ..., KILL, RUN, CMDNO).
         /// </summary>
         private int Line(Session s, byte[] b)
         {
@@ -506,6 +509,23 @@ namespace Stubs
                 }
                 files.Remove(kill.Groups[2].Value);
                 return used;
+            }
+            // The command table stand-in's frame: start learn and factory setting (which restores
+            // the settings) are logged and acknowledged; other numbers, such as head length, are
+            // left unanswered, so the program takes its own route.
+            Match cmd = Regex.Match(line, "^CMDNO (CMD030[45]000004)");
+            if (cmd.Success)
+            {
+                Log.Add(cmd.Groups[1].Value);
+                if (cmd.Groups[1].Value == "CMD0304000004")
+                {
+                    Vals.Clear();
+                    Keys.Clear();
+                    GsVals.Clear();
+                    Array.Clear(Block, 0, Block.Length);
+                    Block[0] = 0x78;
+                }
+                return Reply(s, Latin1.GetBytes("CmdRes:OK\r\n"), used);
             }
             if (line.StartsWith("RUN ") || line == "ZZZFRONT")
             {

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using BRITETO.Printer;
 using Stubs;
@@ -25,12 +27,13 @@ namespace JalnoTra.Tests
 
         /// <summary>
         /// Clicks a button of the main window and returns what each window that opened showed: a
-        /// message box's text or the dialog's class. A yes/no question is answered yes.
+        /// message box's text or the dialog's class. A yes/no question is answered yes. The printer
+        /// is the stand-in unless another port is given.
         /// </summary>
-        private List<string> Press(string model, string button)
+        private List<string> Press(string model, string button, int port = 0)
         {
             List<string> shown = new List<string>();
-            FormFunctionTest main = Ui.MainWindow(model, sim.Port);
+            FormFunctionTest main = Ui.MainWindow(model, port == 0 ? sim.Port : port);
             try
             {
                 Ui.Run(() => Ui.Click(main, button), f =>
@@ -119,12 +122,28 @@ namespace JalnoTra.Tests
             Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure }, Press("TP80A", "btnOfMainFm_PrintText"));
         }
 
+        /// <summary>
+        /// Start learn and factory setting run through the native command table (its stand-in):
+        /// the printer acknowledges and logs them; a printer that does not answer gets the failure
+        /// message.
+        /// </summary>
         [Theory]
-        [InlineData("btnOfMainFm_btnStartLearn")]
-        [InlineData("btnOfMainFm_btnFactorySetting")]
-        public void NativeTableActionsReportFailure(string button)
+        [InlineData("btnOfMainFm_btnStartLearn", "CMD0305000004")]
+        [InlineData("btnOfMainFm_btnFactorySetting", "CMD0304000004")]
+        public void CommandTableActionsSucceedOnlyWhenThePrinterAnswers(string button, string command)
         {
-            Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure }, Press("TP80A", button));
+            Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsSuccess }, Press("N31", button));
+            Assert.Equal(new[] { command }, sim.Log);
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure }, Press("N31", button, ((IPEndPoint)silent.LocalEndpoint).Port));
+            }
+            finally
+            {
+                silent.Stop();
+            }
         }
     }
 }

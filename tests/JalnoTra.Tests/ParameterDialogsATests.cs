@@ -191,14 +191,14 @@ namespace JalnoTra.Tests
         {
             short[] keys = { Command_Key.PARA_paper_mode, Command_Key.PARA_print_density, Command_Key.PARA_print_speed, Command_Key.PARA_position_to_cut,
                 Command_Key.PARA_MaxPrintSpeed, Command_Key.PARA_feed_after_power_on, Command_Key.PARA_act_after_cover_in, Command_Key.PARA_print_mode,
-                Command_Key.PARA_character_code_page_2, Command_Key.PARA_position_to_print, Command_Key.PARA_RePrintSwitch };
-            Seed(keys, "2|9|5|80,0|8|0|1|0|19,0|176,255|1");
-            string names = "cmbJudgePaperMode|cmbPrintDensity|cmbPrintSpeed|txtFeedAfterLocation|cmbMaxPrintSpeed|cmbFeedAfterPowerOn|cmbTPHClosedMode|cmbPrintModeOrRibbonSw|cmbCodepage|txtStartPageprtPosition|cmbRePrintSwitch";
+                Command_Key.PARA_character_code_page_2, Command_Key.PARA_position_to_print, Command_Key.PARA_RePrintSwitch, Command_Key.PARA_cutter_dis_offset };
+            Seed(keys, "2|9|5|80,0|8|0|1|0|19,0|176,255|1|251,255");
+            string names = "cmbJudgePaperMode|cmbPrintDensity|cmbPrintSpeed|txtFeedAfterLocation|cmbMaxPrintSpeed|cmbFeedAfterPowerOn|cmbTPHClosedMode|cmbPrintModeOrRibbonSw|cmbCodepage|txtStartPageprtPosition|cmbRePrintSwitch|txtCutterDisOffset";
 
-            List<string> shown = ReadAndWrite(a => OpenParameterSetting("DL-888TW", a), names, "Continuous paper|12|7|3|6|On|None|Thermal transfer|37 : Cyrillic : P_1251|-3|Disable", "btnWrite");
+            List<string> shown = ReadAndWrite(a => OpenParameterSetting("DL-888TW", a), names, "Continuous paper|12|7|3|6|On|None|Thermal transfer|37 : Cyrillic : P_1251|-3|Disable|12", "btnWrite");
 
-            Assert.Equal(new[] { "Label paper|9|5|10|8|Off|Feed|Direct thermal|19 : PORTUGUESE : P_860|-10|Enable", "Settings saved." }, shown);
-            Assert.Equal("0|12|7|24,0|6|1|0|1|37,0|232,255|0", Stored(keys));
+            Assert.Equal(new[] { "Label paper|9|5|10|8|Off|Feed|Direct thermal|19 : PORTUGUESE : P_860|-10|Enable|-5", "Settings saved." }, shown);
+            Assert.Equal("0|12|7|24,0|6|1|0|1|37,0|232,255|0|12,0", Stored(keys));
             Assert.Equal(new[] { "save_param_zone", "reset_printer" }, sim.Log);
         }
 
@@ -214,6 +214,29 @@ namespace JalnoTra.Tests
 
             Assert.Equal(new[] { "2|-5|On|Off|On", "Settings saved." }, shown);
             Assert.Equal("40,0|232,255|0|0|0", Stored(keys));
+        }
+
+        /// <summary>
+        /// N31 offers the cutter offset, which the native command table allows for it, in factory
+        /// mode only; there it is read and written.
+        /// </summary>
+        [Fact]
+        public void N31ReadsAndWritesTheCutterOffsetInFactoryMode()
+        {
+            short[] keys = { Command_Key.PARA_paper_mode, Command_Key.PARA_print_density, Command_Key.PARA_print_speed, Command_Key.PARA_cutter_dis_offset };
+            Seed(keys, "1|5|6|20,0");
+            GlobalDalnerixVar.IsFactory = true;
+            List<string> shown;
+            try
+            {
+                shown = ReadAndWrite(a => OpenParameterSetting("N31", a), "txtCutterDisOffset", "-7", "btnWrite");
+            }
+            finally
+            {
+                GlobalDalnerixVar.IsFactory = false;
+            }
+            Assert.Equal(new[] { "20", "Settings saved. The printer restarts." }, shown);
+            Assert.Equal("1|5|6|249,255", Stored(keys));
         }
 
         /// <summary>
@@ -245,7 +268,7 @@ namespace JalnoTra.Tests
                 msgs.AddRange(Click(f, "btnSet"));
             });
 
-            Assert.Equal("-80~80mm (Not supported)", hint);
+            Assert.Equal("-80~80mm (Supported)", hint);
             Assert.Equal(new[] { "Feed after locate must be 0~10mm.", "Start position must be between -10 and 10.", "Feed after locate must be 0~10mm.",
                 "Feed after locate must be between -10 and 10." }, msgs);
             Assert.Empty(sim.Keys);

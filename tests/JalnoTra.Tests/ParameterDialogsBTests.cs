@@ -139,7 +139,7 @@ namespace JalnoTra.Tests
         }
 
         [Fact]
-        public void X3ReadsAndWritesPaperDensityAndSpeed()
+        public void X3ReadsAndWritesPaperDensityAndSpeedAndWritesTheShutdownTime()
         {
             lock (sim)
             {
@@ -153,19 +153,20 @@ namespace JalnoTra.Tests
                 Ui.Find<ComboBox>(f, "cmbJudgePaperMode").SelectedIndex = 0;
                 Ui.Find<ComboBox>(f, "cmbPrintDensity").SelectedIndex = 2;
                 Ui.Find<ComboBox>(f, "cmbPrintSpeed").SelectedIndex = 0;
+                Ui.Find<ComboBox>(f, "cmbShutdownTime").Text = "60";
                 Ui.Click(f, "btnWrite");
             });
             Assert.Equal(new[] { ResourceMine.SettingsSuccess }, shown);
             lock (sim)
             {
-                Assert.Equal(new[] { 0, 95, 5 }, new[] { sim.GsVals['p'], sim.GsVals['c'], sim.GsVals['s'] });
+                Assert.Equal(new[] { 0, 95, 5, 3600 }, new[] { sim.GsVals['p'], sim.GsVals['c'], sim.GsVals['s'], sim.GsVals['t'] });
             }
         }
 
         /// <summary>
-        /// From the program's start L5 has no read or write permission: they come only from the
-        /// maker's native table, which is absent. The test then gives CurrBriteto the L5 command
-        /// styles that table would give, so the L5 code paths run.
+        /// L5's read and write styles come from the native command table: the read shows the
+        /// printer's values (power-off time in seconds shown in minutes), and a write then a read
+        /// shows the values written.
         /// </summary>
         [Fact]
         public void L5ReadsAndWritesThroughItsCommands()
@@ -174,59 +175,23 @@ namespace JalnoTra.Tests
             {
                 sim.GsVals['p'] = 1;
                 sim.GsVals['c'] = 75;
+                sim.GsVals['s'] = 3;
                 sim.GsVals['t'] = 120 * 60;
             }
+            string[] names = { "cmbPaperType", "cmbPrintDensity", "cmbPrintSpeed", "cmbPowerDown" };
             Open<FormSetting_L5>("L5", "btnParameterSetting", null, f =>
             {
-                Assert.False(Ui.Find<ComboBox>(f, "cmbPaperType").Enabled);
-                BritetoBase b = GlobalCmnDalnerixVar.CurrBriteto;
-                b.Permission_0121000003__PaperType_CmdStyle__Type = GlobalConstVar.CV_PmsRes_0121000003__PaperType_CmdStyle__05_Cmd01Key_L5_Hex1B1273_IsY;
-                b.Permission_0121000005__PaperType_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0121000005__PaperType_CmdWStyle__05_Cmd01Key_L5_Hex1d73657470XX_IsY;
-                b.Permission_0122000003__PrintDensity_CmdStyle__Type = GlobalConstVar.CV_PmsRes_0122000003__PrintDensity_CmdStyle__05_Cmd01Key_L5_Hex1B1273_IsY;
-                b.Permission_0122000005__PrintDensity_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0122000005__PrintDensity_CmdWStyle__05_Cmd01Key_L5_Hex1d73657463XX_IsY;
-                b.Permission_0122000050__PrintDensity_ValueDoStyle__Type = GlobalConstVar.CV_PmsRes_0122000050__PrintDensity_ValueDoStyle__01_55_75_95;
-                b.Permission_0123000005_PrintSpeed_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0123000005__PrintSpeed_CmdWStyle__05_Cmd01Key_L5_Hex1d73657473XX_IsY;
-                b.Permission_0128000005__ShutdownTime_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0128000005__ShutdownTime_CmdWStyle__05_Cmd01Key_L5_Hex1d73657474XXXX_IsY;
-            }, f =>
-            {
-                Assert.Equal(new[] { GlobalLangVar.SLang_Pos_00010071_11, "(75)", "", "120" }, Texts(f, "cmbPaperType", "cmbPrintDensity", "cmbPrintSpeed", "cmbPowerDown"));
+                Assert.Equal(new[] { GlobalLangVar.SLang_Pos_00010071_11, "(75)", "3", "120" }, Texts(f, names));
                 Ui.Find<ComboBox>(f, "cmbPaperType").Text = GlobalLangVar.SLang_Pos_00010072_11;
                 Ui.Find<ComboBox>(f, "cmbPrintDensity").Text = "(95)";
                 Ui.Find<ComboBox>(f, "cmbPrintSpeed").Text = "5";
                 Ui.Find<ComboBox>(f, "cmbPowerDown").Text = "60";
                 Ui.Click(f, "btnSet");
-            });
+            }, f => Assert.Equal(new[] { GlobalLangVar.SLang_Pos_00010072_11, "(95)", "5", "60" }, Texts(f, names)));
             Assert.Equal(new[] { ResourceMine.SettingsSuccess }, shown);
             lock (sim)
             {
                 Assert.Equal(new[] { 2, 95, 5, 3600 }, new[] { sim.GsVals['p'], sim.GsVals['c'], sim.GsVals['s'], sim.GsVals['t'] });
-            }
-        }
-
-        /// <summary>
-        /// The power-off time goes to the printer in seconds and shows in minutes, on the L5
-        /// command path above and on the string-key path here.
-        /// </summary>
-        [Fact]
-        public void L5PowerOffTimeIsScaledBySixtyBothWays()
-        {
-            lock (sim)
-            {
-                sim.Vals["suspend_tm"] = Encoding.ASCII.GetBytes("7200");
-            }
-            Open<FormSetting_L5>("L5", "btnParameterSetting", null, f =>
-            {
-                GlobalCmnDalnerixVar.CurrBriteto.Permission_0128000003__ShutdownTime_CmdStyle__Type = GlobalConstVar.CV_PmsRes_0128000003__ShutdownTime_CmdStyle__02_StrKey_HM_C120_M11_IsY;
-                GlobalCmnDalnerixVar.CurrBriteto.Permission_0128000005__ShutdownTime_CmdWStyle__Type = GlobalConstVar.CV_PmsRes_0128000005__ShutdownTime_CmdWStyle__02_StrKey_HM_C120_M11_IsY;
-            }, f =>
-            {
-                Assert.Equal("120", Ui.Find<ComboBox>(f, "cmbPowerDown").Text);
-                Ui.Find<ComboBox>(f, "cmbPowerDown").Text = "60";
-                Ui.Click(f, "btnSet");
-            });
-            lock (sim)
-            {
-                Assert.Equal("3600", Encoding.ASCII.GetString(sim.Vals["suspend_tm"]));
             }
         }
 

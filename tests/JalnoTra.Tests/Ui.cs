@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BRITETO.ControlsInfo.Res;
+using BRITETO.Printer;
 using Xunit;
 
 // The program's state is global (printer, model, open windows), so tests run one at a time.
@@ -26,6 +27,10 @@ namespace JalnoTra.Tests
         static Ui()
         {
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
+            // The program's start (Program.Main): the native command table and its I/O callbacks.
+            GlobalCmdsVar.DoCreate();
+            GlobalDalnerixVar.DoCreate();
+            GlobalDevBriteto.DoCreate();
         }
 
         /// <summary>

@@ -275,14 +275,43 @@ namespace BRITETO.Printer
         #endregion
 
         #region kernel32
-        [DllImport("kernel32", CharSet = CharSet.Unicode, SetLastError = true)]
-        public static extern IntPtr LoadLibrary(string lpFileName);
+        /// <summary>
+        /// Native libraries load through kernel32 on Windows and through libdl elsewhere (Mono).
+        /// </summary>
+        private static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
 
-        [DllImport("kernel32", CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern IntPtr GetProcAddress(IntPtr hModule, string lpProcName);
+        public static IntPtr LoadLibrary(string lpFileName)
+        {
+            return IsWindows ? Kernel32LoadLibrary(lpFileName) : dlopen(lpFileName, 2);
+        }
 
-        [DllImport("kernel32", SetLastError = true)]
-        public static extern bool FreeLibrary(IntPtr hModule);
+        public static IntPtr GetProcAddress(IntPtr hModule, string lpProcName)
+        {
+            return IsWindows ? Kernel32GetProcAddress(hModule, lpProcName) : dlsym(hModule, lpProcName);
+        }
+
+        public static bool FreeLibrary(IntPtr hModule)
+        {
+            return IsWindows ? Kernel32FreeLibrary(hModule) : dlclose(hModule) == 0;
+        }
+
+        [DllImport("kernel32", EntryPoint = "LoadLibrary", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern IntPtr Kernel32LoadLibrary(string lpFileName);
+
+        [DllImport("kernel32", EntryPoint = "GetProcAddress", CharSet = CharSet.Ansi, SetLastError = true)]
+        private static extern IntPtr Kernel32GetProcAddress(IntPtr hModule, string lpProcName);
+
+        [DllImport("kernel32", EntryPoint = "FreeLibrary", SetLastError = true)]
+        private static extern bool Kernel32FreeLibrary(IntPtr hModule);
+
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlopen(string fileName, int flags);
+
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlsym(IntPtr handle, string symbol);
+
+        [DllImport("libdl.so.2")]
+        private static extern int dlclose(IntPtr handle);
         #endregion
     }
 }
