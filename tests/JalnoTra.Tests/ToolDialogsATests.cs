@@ -265,6 +265,35 @@ namespace JalnoTra.Tests
             Assert.Equal(2, shown.Count);
         }
 
+        /// <summary>
+        /// A set without save leaves no reply behind: the reads after it show the stored values.
+        /// </summary>
+        [Fact]
+        public void ProtocolTestReadsAfterASetWithoutSaveShowTheStoredValues()
+        {
+            SeedVal("printer_name", "Kasse 7");
+            SeedVal("manu_id", "7");
+            string manuId = null;
+            Tool<FormCommands>("DL-888TW", "Protocol test", f =>
+            {
+                Pick(f, "cmbIntKey", "(2Byte)208");
+                Ui.Find<ComboBox>(f, "cmbIKeyV01").Text = "1234";
+                Pick(f, "cmbIKeySavePara", "No");
+                Ui.Click(f, "btnSetIntKey");
+                Ui.Click(f, "btnGetIntKey");
+                Tab(f, "tabcA", "tabpB");
+                Pick(f, "cmbStrKey", "\"printer_name\"");
+                Ui.Click(f, "btnGetStrKey");
+                Tab(f, "tabcSKey", "tabpSKeySpecial");
+                Ui.Click(f, "btnGetManuId");
+                manuId = Text(f, "txtManuId");
+            });
+            Assert.Equal(3, shown.Count);
+            Assert.EndsWith(":1234", shown[1]);
+            Assert.EndsWith(":Kasse 7", shown[2]);
+            Assert.Equal("7", manuId);
+        }
+
         [Fact]
         public void ProtocolTestOtherTabCommands()
         {
@@ -426,6 +455,27 @@ namespace JalnoTra.Tests
             List<string> printed = Log();
             Assert.Equal(new[] { "print queue 000001090", "print queue 000001091", "print queue 000001092" }, printed.Take(3));
             Assert.Contains("print queue " + current, printed);
+        }
+
+        /// <summary>
+        /// A start after a stop prints only the new run's numbers, in order.
+        /// </summary>
+        [Fact]
+        public void QueuePrintStartsAfreshAfterAStop()
+        {
+            Tool<FormptctstQueuePrint>("DL-888TW", "Queue print test", f =>
+            {
+                Ui.Find<TextBox>(f, "txtQueprtStartNum").Text = "000002500";
+                Ui.Click(f, "btnQueprtStart");
+                Until(() => Log().Count >= 3);
+                Ui.Click(f, "btnQueprtStart");
+                Ui.Find<TextBox>(f, "txtQueprtStartNum").Text = "000000997";
+                Ui.Click(f, "btnQueprtStart");
+                Until(() => Log().IndexOf("print queue 000000997") is int i && i >= 0 && Log().Count >= i + 3);
+                Ui.Click(f, "btnQueprtStart");
+            });
+            List<string> printed = Log();
+            Assert.Equal(new[] { "print queue 000000997", "print queue 000000998", "print queue 000000999" }, printed.Skip(printed.IndexOf("print queue 000000997")).Take(3));
         }
 
         // ---- Rules the jobs rest on ----

@@ -1184,12 +1184,11 @@ namespace BRITETO.Printer
                         }
 
 
+                        // Discards leftover bytes, such as the set reply (unread when not
+                        // saving), so the save reply or a later read is not mixed with them.
+                        GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
                         if (tmpvNeedToReadSaveParamZoneBoo == true)
                         {
-                            // Discards leftover bytes, such as the set reply, so the save reply
-                            // read next is not mixed with them.
-                            GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
-
                             tmpfCommandKey.DoActive(PrinterGDS.DO_save_param_zone);
 
                             if (tmpvIsDevReadDoActiveResOK == true)
@@ -2115,10 +2114,9 @@ namespace BRITETO.Printer
                             }
                         }
 
+                        GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
                         if (tmpvNeedToReadSaveParamZoneBoo == true)
                         {
-                            GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
-
                             tmpfCommandKey.DoActive(PrinterGDS.DO_save_param_zone);
 
                             if (tmpvIsDevReadDoActiveResOK == true)

@@ -269,6 +269,8 @@ namespace BRITETO.Printer
 
                     M_QueprtStartEnabledIsY = true;
 
+                    // Discards what the run before left unread (the echo of its last number).
+                    GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
                     // The first number is sent exactly as typed, without padding. Later numbers
                     // come from the device read-back in each tick.
                     tmpfBritetoGdsObj.SetVal(PrinterGDS.PARA_queue_print, txtQueprtStartNum.Text);
