@@ -230,11 +230,11 @@ namespace JalnoTra.Tests
         }
 
         /// <summary>
-        /// HM-T300PRO takes the int-key branch of FormSetting_T300. The main window opens
-        /// FormSetting_T300PRO for that model, so the dialog is opened here with such a printer.
+        /// HM-T300PRO's Parameter setting opens the T300 dialog in its Pro mode, which reads and
+        /// writes int keys: each write shows when the dialog is opened again.
         /// </summary>
         [Fact]
-        public void T300ProReadStaysOpenAndWritesIntKeys()
+        public void T300ProReadsAndWritesIntKeys()
         {
             lock (sim)
             {
@@ -247,37 +247,25 @@ namespace JalnoTra.Tests
                 sim.Keys[Key(1, Command_Key.PARA_power_off_time)] = BitConverter.GetBytes(600);
                 sim.Keys[Key(1, Command_Key.PARA_position_to_cut)] = BitConverter.GetBytes((short)320);
             }
-            FormSetting_T300 dialog = new FormSetting_T300();
-            dialog.SetPrinter(Printer("HM-T300PRO", sim.Port));
-            Show(dialog, (FormSetting_T300 f) =>
+            string[] names = { "comboBox1", "cmbCodepage", "cmbInternatCharSet", "cmbPaperType", "txtStandBy", "txtPowerDown", "txtFeedAfterLocation" };
+            Action<FormSetting_T300PRO, string, int, string> write = (f, density, paper, feed) =>
+            {
+                Ui.Find<ComboBox>(f, "comboBox1").Text = density;
+                Ui.Find<ComboBox>(f, "cmbPaperType").SelectedIndex = paper;
+                Ui.Find<TextBox>(f, "txtFeedAfterLocation").Text = feed;
+                Ui.Click(f, "btnWrite");
+            };
+            Open<FormSetting_T300PRO>("HM-T300PRO", "btnParameterSetting", null, f =>
             {
                 Assert.Equal("5678", Ui.Find<TextBox>(f, "txtPassword").Text);
-                Assert.Equal(new[] { "2", "WPC1252", "UK", "Label" }, Texts(f, "comboBox1", "cmbCodepage", "cmbInternatCharSet", "cmbPaperType"));
-                Assert.Equal(new[] { "300", "600", "40" }, Texts(f, "txtStandBy", "txtPowerDown", "txtFeedAfterLocation"));
-                Ui.Find<ComboBox>(f, "comboBox1").Text = "1";
-                Ui.Find<ComboBox>(f, "cmbPaperType").SelectedIndex = 0;
-                Ui.Find<TextBox>(f, "txtFeedAfterLocation").Text = "25";
-                Ui.Click(f, "btnWrite");
-            });
+                Assert.Equal(new[] { "2", "WPC1252", "UK", "Label", "300", "600", "40" }, Texts(f, names));
+                write(f, "1", 0, "25");
+            }, f =>
+            {
+                Assert.Equal(new[] { "1", "WPC1252", "UK", "Continuous", "300", "600", "25" }, Texts(f, names));
+                write(f, "2", 1, "10");
+            }, f => Assert.Equal(new[] { "2", "WPC1252", "UK", "Label", "300", "600", "10" }, Texts(f, names)));
             Assert.Empty(shown);
-            // No answer is read after these writes: wait until the stand-in has taken the last.
-            for (int i = 0; i < 100; i++)
-            {
-                lock (sim)
-                {
-                    if (sim.Keys[Key(1, Command_Key.PARA_position_to_cut)].SequenceEqual(BitConverter.GetBytes((short)200)))
-                    {
-                        break;
-                    }
-                }
-                Thread.Sleep(20);
-            }
-            lock (sim)
-            {
-                Assert.Equal(new byte[] { 1 }, sim.Keys[Key(1, Command_Key.PARA_print_density)]);
-                Assert.Equal(new byte[] { 0 }, sim.Keys[Key(1, Command_Key.PARA_paper_mode)]);
-                Assert.Equal(BitConverter.GetBytes((short)200), sim.Keys[Key(1, Command_Key.PARA_position_to_cut)]);
-            }
         }
 
         /// <summary>

@@ -358,13 +358,15 @@ namespace BRITETO.PrinterSetting
         }
     }
 
-    public class FormSetting_T300PRO : Form
+    /// <summary>
+    /// The T300 dialog opened for the given printer; for HM-T300PRO its load takes the Pro
+    /// model's int-key branch.
+    /// </summary>
+    public class FormSetting_T300PRO : FormSetting_T300
     {
-        private BasePrinter M_BritetoObj = null;
         public FormSetting_T300PRO(BasePrinter tmpfPrint)
         {
-            Text = "FormSetting_T300PRO";
-            M_BritetoObj = tmpfPrint;
+            SetPrinter(tmpfPrint);
         }
     }
 
