@@ -165,8 +165,8 @@ namespace JalnoTra.Tests
 
         /// <summary>
         /// L5's read and write styles come from the native command table: the read shows the
-        /// printer's values (power-off time in seconds shown in minutes), and a write then a read
-        /// shows the values written.
+        /// printer's values (power-off time in seconds shown in minutes), and a write then reads in
+        /// the same window or on reopening show the values written.
         /// </summary>
         [Fact]
         public void L5ReadsAndWritesThroughItsCommands()
@@ -187,6 +187,14 @@ namespace JalnoTra.Tests
                 Ui.Find<ComboBox>(f, "cmbPrintSpeed").Text = "5";
                 Ui.Find<ComboBox>(f, "cmbPowerDown").Text = "60";
                 Ui.Click(f, "btnSet");
+                string[] written = { GlobalLangVar.SLang_Pos_00010072_11, "(95)", "5", "60" };
+                Ui.Click(f, "btnGet");
+                Ui.Click(f, "btnGet");
+                Assert.Equal(written, Texts(f, names));
+                Ui.Find<ComboBox>(f, "cmbPrintDensity").Text = "(75)";
+                Ui.Find<ComboBox>(f, "cmbPowerDown").Text = "120";
+                Ui.Click(f, "btnGet");
+                Assert.Equal(written, Texts(f, names));
             }, f => Assert.Equal(new[] { GlobalLangVar.SLang_Pos_00010072_11, "(95)", "5", "60" }, Texts(f, names)));
             Assert.Equal(new[] { ResourceMine.SettingsSuccess }, shown);
             lock (sim)

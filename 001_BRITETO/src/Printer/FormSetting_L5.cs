@@ -429,6 +429,8 @@ namespace BRITETO.Printer
                                 tmpL_Count = GlobalCmnVar.GetHexadecimalStrNum(tmpL_CommandHexStr);
                                 tmpL_CmdHexBytes = GlobalCmnVar.HexadecimalStr2Bytes(tmpL_CommandHexStr, tmpL_Count);
 
+                                // Discards what the printer left unread (the answers to a write's set commands).
+                                GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
                                 tmpfBritetoObj.WriteData(tmpL_CmdHexBytes, tmpL_CmdHexBytes.Length);
                                 // The pause gives the printer time to answer before ReadData is
                                 // called. Removing it risks a short read, which would leave every
