@@ -61,6 +61,19 @@ namespace Stubs
 
         public PrinterSim()
         {
+            RestoreSettings();
+        }
+
+        /// <summary>
+        /// The settings as they leave the factory: no stored values and the block's default first
+        /// byte.
+        /// </summary>
+        private void RestoreSettings()
+        {
+            Vals.Clear();
+            Keys.Clear();
+            GsVals.Clear();
+            Array.Clear(Block, 0, Block.Length);
             Block[0] = 0x78;
         }
 
@@ -519,11 +532,7 @@ namespace Stubs
                 Log.Add(cmd.Groups[1].Value);
                 if (cmd.Groups[1].Value == "CMD0304000004")
                 {
-                    Vals.Clear();
-                    Keys.Clear();
-                    GsVals.Clear();
-                    Array.Clear(Block, 0, Block.Length);
-                    Block[0] = 0x78;
+                    RestoreSettings();
                 }
                 return Reply(s, Latin1.GetBytes("CmdRes:OK\r\n"), used);
             }
