@@ -164,7 +164,7 @@ namespace BRITETO.Printer
                             break; //跳出循环
                         }
                         //
-                        if (!tmpIsDone)
+                        if (!tmpIsDone && tmpUSBHubs == usbDevices.Length - 1)
                         {
                             tmpfResSuccIsY = false;
                             tmpfMsgForShow = GlobalLangVar.SLang_All_00210272_11;
