@@ -448,11 +448,17 @@ namespace BRITETO.Printer
         /// <param name="tmpfBritetoName">選擇打印機的名稱</param>
         public void SetParaByBritetoName_CheckBritetoNameIs(string tmpfBritetoName)
         {
-            GlobalConst.FTN_CheckDevBritetoName.Contains("," + GlobalDevBriteto.ModelName + ",");
+            this.CheckBritetoNameIs = GlobalConst.FTN_CheckDevBritetoName.Contains("," + tmpfBritetoName + ",");
 
-            GlobalConst.FTN_CheckCnt.Contains("," + GlobalDevBriteto.ModelName + ",");
+            if (GlobalConst.FTN_CheckCnt.Contains("," + tmpfBritetoName + ","))
+            {
+                this.IsSupportCntTest = true;
+            }
 
-            GlobalConst.NIsHaveConnectTestPrinterList.Contains("," + GlobalDevBriteto.ModelName + ",");
+            if (GlobalConst.NIsHaveConnectTestPrinterList.Contains("," + tmpfBritetoName + ","))
+            {
+                this.IsSupportCntTest = false;
+            }
         } // End of function
 
         /// <summary>
