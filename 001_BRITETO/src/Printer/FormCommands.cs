@@ -2155,11 +2155,16 @@ namespace BRITETO.Printer
 
         /// <summary>
         /// Sends the fixed enter_ota command, written out here rather than built from PrinterGDS
-        /// constants, followed by CRLF. It reads no reply. With no printer, the IsPortOpen access
-        /// throws before the try.
+        /// constants, followed by CRLF. It reads no reply. With no printer, it shows a message and
+        /// returns.
         /// </summary>
         private void Action_DoEnterOta(BasePrinter tmpfBritetoObj, PrinterGDS tmpfBritetoGdsObj, Command_Key tmpfCommandKey)
         {
+            if (tmpfBritetoObj == null)
+            {
+                GlobalCmnVar.ShowDefMsg(GlobalCmnVar.GetLangStr("打印机连接失败！"));
+                return;
+            }
             bool tmpfIsPortOpen = false;
 
             tmpfIsPortOpen = tmpfBritetoObj.IsPortOpen;
@@ -2210,6 +2215,11 @@ namespace BRITETO.Printer
         /// </summary>
         private void Action_GetvalPackLength(BasePrinter tmpfBritetoObj, PrinterGDS tmpfBritetoGdsObj, Command_Key tmpfCommandKey)
         {
+            if (tmpfBritetoObj == null)
+            {
+                GlobalCmnVar.ShowDefMsg(GlobalCmnVar.GetLangStr("打印机连接失败！"));
+                return;
+            }
             bool tmpfIsPortOpen = false;
 
             tmpfIsPortOpen = tmpfBritetoObj.IsPortOpen;
@@ -2289,6 +2299,11 @@ namespace BRITETO.Printer
         /// </summary>
         private void Action_Hex1d7555aa(BasePrinter tmpfBritetoObj, PrinterGDS tmpfBritetoGdsObj, Command_Key tmpfCommandKey)
         {
+            if (tmpfBritetoObj == null)
+            {
+                GlobalCmnVar.ShowDefMsg(GlobalCmnVar.GetLangStr("打印机连接失败！"));
+                return;
+            }
             bool tmpfIsPortOpen = false;
 
             tmpfIsPortOpen = tmpfBritetoObj.IsPortOpen;
@@ -2364,6 +2379,11 @@ namespace BRITETO.Printer
         /// </summary>
         private void Action_DoKey(BasePrinter tmpfBritetoObj, PrinterGDS tmpfBritetoGdsObj, Command_Key tmpfCommandKey)
         {
+            if (tmpfBritetoObj == null)
+            {
+                GlobalCmnVar.ShowDefMsg(GlobalCmnVar.GetLangStr("打印机连接失败！"));
+                return;
+            }
             bool tmpfIsPortOpen = false;
 
             tmpfIsPortOpen = tmpfBritetoObj.IsPortOpen;
