@@ -242,6 +242,10 @@ namespace JalnoTra.Tests
             Assert.Equal(1024, Stored(sim.Firmware).Length);
         }
 
+        /// <summary>
+        /// A cancel reports neither success nor failure; the worker gives the controls back when it
+        /// has stopped.
+        /// </summary>
         [Fact]
         public void CancelDuringTheLastPacketIsNotReportedAsSuccess()
         {
@@ -254,9 +258,13 @@ namespace JalnoTra.Tests
                     cancelled = true;
                     Later(f, () => Ui.Click(f, "btnCancel"));
                 }
+                else if (cancelled && Ui.Find<Button>(f, "btnDownload").Visible)
+                {
+                    f.Close();
+                }
             });
             Assert.True(cancelled);
-            Assert.Equal(new[] { Failed }, shown);
+            Assert.Empty(shown);
         }
 
         [Fact]

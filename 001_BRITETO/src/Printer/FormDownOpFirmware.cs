@@ -87,7 +87,13 @@ namespace BRITETO.Printer
             // stops a second message box from appearing.
             if (lblStatus != null && !isShowErr) 
             {
-                lblStatus.Invoke(new EventHandler(downloadCompleted), new object[] { this, new EventArgs() });
+                try
+                {
+                    lblStatus.Invoke(new EventHandler(downloadCompleted), new object[] { cancel ? (object)this.btnCancel : this, new EventArgs() });
+                }
+                catch (Exception)
+                {
+                }
             }
         }
         private void ReceiveNotice(DownloadNoticeEventArgs e)
@@ -190,6 +196,7 @@ namespace BRITETO.Printer
             }
 
             this.isShowErr = false;
+            this.cancel = false;
             this.txtSelectedFile.Enabled = false;
             this.btnSelectFile.Enabled = false;
             this.pbDownload.Visible = true;
@@ -215,11 +222,15 @@ namespace BRITETO.Printer
             try
             {
                 // Cancelling is cooperative. The worker checks this flag between packets and
-                // between retries, and the 1 s sleep gives it time to stop before the controls are
-                // re-enabled.
+                // between retries, and the 1 s sleep gives it time to stop. If it is still running,
+                // it restores the controls itself when it ends.
+                this.cancel = true;
                 this.CancelCommunication = true;
                 System.Threading.Thread.Sleep(1000);
-                this.downloadCompleted(sender, e);
+                if (downloadThread == null || !downloadThread.IsAlive)
+                {
+                    this.downloadCompleted(sender, e);
+                }
             }
             catch { }
 
