@@ -26,8 +26,7 @@ namespace BRITETO.Printer
 
 
 		/// <summary>
-		/// Counterpart of DoCreate. It releases the library handle but leaves the delegate fields
-		/// as they are.
+		/// Counterpart of DoCreate. It releases the library handle and clears the delegate fields.
 		/// </summary>
 		public static void DoDestory()
 		{
@@ -56,9 +55,8 @@ namespace BRITETO.Printer
 		}
 
 		/// <summary>
-		/// Releases the handle only if this class loaded it. The delegate fields are not cleared,
-		/// so their null checks keep passing afterwards while they point into code that has been
-		/// unloaded. Load again before calling any wrapper.
+		/// Releases the handle only if this class loaded it. The delegate fields are cleared, so the
+		/// wrappers return their defaults until the library is loaded again.
 		/// </summary>
 		public static void FreeCmdsDll()
 		{
@@ -66,6 +64,13 @@ namespace BRITETO.Printer
 			{
 				GlobalCmnVar.FreeLibrary(GlobalCmdsVar.CmdsDllH);
 				GlobalCmdsVar.CmdsDllHLoadIsY = false;
+				foreach (System.Reflection.FieldInfo tmpField in typeof(GlobalCmdsVar).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+				{
+					if (typeof(Delegate).IsAssignableFrom(tmpField.FieldType))
+					{
+						tmpField.SetValue(null, null);
+					}
+				}
 			}
 		}
 
@@ -76,7 +81,8 @@ namespace BRITETO.Printer
 		/// </summary>
 		public static Delegate CmdsDllInvoke(string tmpf_APIName, Type tmpf_t)
 		{
-			return Marshal.GetDelegateForFunctionPointer(GlobalCmnVar.GetProcAddress(GlobalCmdsVar.CmdsDllH, tmpf_APIName), tmpf_t);
+			IntPtr tmpProc = GlobalCmnVar.GetProcAddress(GlobalCmdsVar.CmdsDllH, tmpf_APIName);
+			return tmpProc == IntPtr.Zero ? null : Marshal.GetDelegateForFunctionPointer(tmpProc, tmpf_t);
 		}
 
 		public static void CmdsInit()
@@ -101,8 +107,7 @@ namespace BRITETO.Printer
 
 		/// <summary>
 		/// Resolves every export into its field. Each field is assigned only while it is still
-		/// null, so a field set earlier, or a field still set after FreeCmdsDll, is never looked up
-		/// again.
+		/// null, so a field set earlier is never looked up again.
 		/// </summary>
 		private static void Action_LoadCmdsFunctions()
 		{
