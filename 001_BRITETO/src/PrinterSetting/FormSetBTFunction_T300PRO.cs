@@ -567,7 +567,7 @@ namespace BRITETO.PrinterSetting
             // Pads the mask on the left with zeros up to 4 characters. For example, "1A" becomes
             // "001A" and an empty box becomes "0000".
             string tmpfStr = txtBtMask.Text.Trim();
-            if (tmpfStr.Length != 4)
+            if (tmpfStr.Length < 4)
             {
                 txtBtMask.Text = ("0000").Substring(0, 4 - tmpfStr.Length) + tmpfStr;
             }
