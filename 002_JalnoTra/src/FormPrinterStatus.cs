@@ -128,11 +128,11 @@ namespace JalnoTra
                         byte[] ReadTsplStatusCommand = { 0x1B, 0x76 };  // 1B 76 star, 
                         printer.WriteData(ReadTsplStatusCommand, ReadTsplStatusCommand.Length);
                         // The 20 ms pause gives the reply time to arrive before the one-byte read.
-                        // A zero byte shows msgPR and any other value shows msgPNR; the buffer
-                        // starts zeroed, so a read that returns no byte also shows msgPR.
+                        // A zero byte shows msgPR and any other value shows msgPNR; a read that
+                        // returns no byte shows ReciveDataError.
                         Thread.Sleep(20);
                         readCount = printer.ReadData(ref readStatus, 0, readStatus.Length);
-                        txtBoxPrinterStatus.Text = readStatus[0] == 0 ? MyResources.msgPR : MyResources.msgPNR;
+                        txtBoxPrinterStatus.Text = readCount != readStatus.Length ? MyResources.ReciveDataError : (readStatus[0] == 0 ? MyResources.msgPR : MyResources.msgPNR);
                     }
                     catch (Exception excep)
                     {
@@ -353,14 +353,18 @@ namespace JalnoTra
 
         }
         /// <summary>
-        /// The reply lands in the readPaperStatus field, so a short read leaves the byte from the
-        /// previous refresh in place.
+        /// The reply lands in the readPaperStatus field; a read that returns no byte shows
+        /// ReciveDataError.
         /// </summary>
         private void selectPrinterStatusInfo()
         {
             
             printer.SendSimpleCommand(Command.RealTimeCommand4);       // 传送纸卷传感器状态（代码11）
-            printer.ReadData(ref readPaperStatus, 0, readPaperStatus.Length);
+            if (printer.ReadData(ref readPaperStatus, 0, readPaperStatus.Length) != readPaperStatus.Length)
+            {
+                txtBoxPrinterStatus.Text += MyResources.ReciveDataError;
+                return;
+            }
 
 
             // For this list each state needs both bits of a pair. 0x20 and 0x40 both set means no
@@ -449,7 +453,11 @@ namespace JalnoTra
             byte[] pCount = new byte[1];
 
             printer.WriteData(commandReadStatus, commandReadStatus.Length);
-            printer.ReadData(ref pCount, 0, pCount.Length);
+            if (printer.ReadData(ref pCount, 0, pCount.Length) != pCount.Length)
+            {
+                txtBoxPrinterStatus.Text += MyResources.ReciveDataError;
+                return;
+            }
 
             if ((byte)(pCount[0] & comBine[1]) > 0)
             {
@@ -465,15 +473,20 @@ namespace JalnoTra
             }
         }
         /// <summary>
-        /// Reads 9 bytes into a zeroed buffer, so bytes that never arrive read as no flag. Unlike
-        /// the other paths, this replaces the text instead of appending to it.
+        /// Reads 9 bytes into a zeroed buffer, so bytes that never arrive read as no flag; no byte at
+        /// all shows ReciveDataError. Unlike the other paths, this replaces the text instead of
+        /// appending to it.
         /// </summary>
         private void PrinterSTARStatus()
         {
             byte[] readSTARStatus = new byte[9] { 0x0, 0x0, 0x0, 0x0, 0x0, 0x0, 0x0, 0x0, 0x0 };
             byte[] ETB_Status = new byte[] { 0x1B, 0x1E, 0x7b, 0x7d, 0x05 };
             printer.WriteData(ETB_Status, ETB_Status.Length);
-            printer.ReadData(ref readSTARStatus, 0, readSTARStatus.Length);
+            if (printer.ReadData(ref readSTARStatus, 0, readSTARStatus.Length) == 0)
+            {
+                txtBoxPrinterStatus.Text = MyResources.ReciveDataError;
+                return;
+            }
             
             string star = "";
             if ((byte)(readSTARStatus[2] & comBine[2]) > 0) { star += MyResources.coverIsOpen + "\r\n"; }

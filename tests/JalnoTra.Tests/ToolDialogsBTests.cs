@@ -182,6 +182,34 @@ namespace JalnoTra.Tests
             Assert.Equal("Cover is open\r\n", Status("HLP106B"));
         }
 
+        [Fact]
+        public void MptStatusIsShown()
+        {
+            List<string> texts = new List<string>();
+            sim.MptStatus = 1;
+            Tool("MPT-III", "Printer status", f =>
+            {
+                texts.Add(TextOf(f, "txtBoxPrinterStatus"));
+                texts.Add(Refresh(f, () => sim.MptStatus = 0));
+            });
+            Assert.Equal(new[] { "Printer not ready", "Printer ready" }, texts);
+        }
+
+        /// <summary>
+        /// A printer that gives no answer (switched off after the window opened) is shown as an
+        /// error, not as ready, normal or with paper.
+        /// </summary>
+        [Theory]
+        [InlineData("MPT-III")]
+        [InlineData("TP80A")]
+        [InlineData("HLP106B")]
+        public void NoAnswerIsAnError(string model)
+        {
+            string text = null;
+            Tool(model, "Printer status", f => text = Refresh(f, () => sim.Stop()));
+            Assert.Equal("Error receiving data.", text);
+        }
+
         /// <summary>
         /// The protocol chosen in the generic parameter dialog stays on the printer, so the status
         /// dialog then asks in Star mode.
