@@ -340,29 +340,36 @@ namespace JalnoTra {
 
         void OnDFUUpdateProgress(int operation, int percent)
         {
-            this.Invoke((MethodInvoker)(() =>
+            // The form may be closed while the upgrade runs; its progress then has nowhere to go.
+            try
             {
-                if (3 == operation)
+                this.Invoke((MethodInvoker)(() =>
                 {
-                    lblStatus.Text = text_ResourceManager.DFUErase + percent.ToString() + "%";
-                    if (percent == 100)
-                        pbDownload.Value = 0;
-                    else
+                    if (3 == operation)
+                    {
+                        lblStatus.Text = text_ResourceManager.DFUErase + percent.ToString() + "%";
+                        if (percent == 100)
+                            pbDownload.Value = 0;
+                        else
+                            pbDownload.Value = percent;
+                    }
+                    if (4 == operation || 1 == operation)
+                    {
+                        lblStatus.Text = text_ResourceManager.DFUDownload + percent.ToString() + "%";
                         pbDownload.Value = percent;
-                }
-                if (4 == operation || 1 == operation)
-                {
-                    lblStatus.Text = text_ResourceManager.DFUDownload + percent.ToString() + "%";
-                    pbDownload.Value = percent;
-                }
-                if (1 == operation)
-                {
-                    lblStatus.Text = text_ResourceManager.DFUSuccess;
-                    pbDownload.Value = percent;
-                    MessageBox.Show(text_ResourceManager.DFUSuccess);
-                    this.Close();
-                }
-            }));
+                    }
+                    if (1 == operation)
+                    {
+                        lblStatus.Text = text_ResourceManager.DFUSuccess;
+                        pbDownload.Value = percent;
+                        MessageBox.Show(text_ResourceManager.DFUSuccess);
+                        this.Close();
+                    }
+                }));
+            }
+            catch (Exception)
+            {
+            }
         }
 
         void OnDFUUpdateError(string errorInfo)
