@@ -1,6 +1,6 @@
 // Stand-in for the printer device (not part of the program). A TCP server on 127.0.0.1 that
-// answers the byte commands JalnoTra sends (notes B §4.3, C §3) from a store of what was written
-// to it, so a value written is read back. Requests may be split or joined across TCP segments:
+// answers the byte commands JalnoTra sends from a store of what was written to it, so a value
+// written is read back. Requests may be split or joined across TCP segments:
 // each connection keeps a buffer and commands are matched by prefix and frame length.
 using System;
 using System.Collections.Generic;

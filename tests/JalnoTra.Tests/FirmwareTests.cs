@@ -11,7 +11,7 @@ using Xunit;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 7: firmware update, the P1_A download, USB DFU update and key download, from the
+    /// Firmware update, the P1_A download, USB DFU update and key download, from the
     /// program's start against the stand-ins.
     /// </summary>
     public class FirmwareTests : IDisposable

@@ -5,7 +5,7 @@ using Xunit;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 2: the global classes the program rests on.
+    /// The global classes the program rests on.
     /// </summary>
     public class GlobalsTests
     {

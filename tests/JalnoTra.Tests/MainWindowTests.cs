@@ -9,7 +9,7 @@ using Xunit;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 4: the main window's buttons, from the program's start, against the stand-in.
+    /// The main window's buttons, from the program's start, against the stand-in.
     /// </summary>
     public class MainWindowTests : System.IDisposable
     {

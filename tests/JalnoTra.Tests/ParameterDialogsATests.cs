@@ -11,7 +11,7 @@ using Xunit;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 5: the N31, DL-888TW and black-mark parameter dialogs, opened from the main window,
+    /// The N31, DL-888TW and black-mark parameter dialogs, opened from the main window,
     /// read and write against the stand-in.
     /// </summary>
     public class ParameterDialogsATests : IDisposable

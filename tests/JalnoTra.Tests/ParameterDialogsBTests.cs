@@ -17,7 +17,7 @@ using ResourceMine = BRITETO.Printer.PrinterConfigure.ResourceMine;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 5: the parameter dialogs of T300, T300PRO Bluetooth, X1, X3 and L5 read and write
+    /// The parameter dialogs of T300, T300PRO Bluetooth, X1, X3 and L5 read and write
     /// against the printer stand-in, opened from the main window.
     /// </summary>
     public class ParameterDialogsBTests : IDisposable

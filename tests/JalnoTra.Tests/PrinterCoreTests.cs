@@ -9,7 +9,7 @@ using Xunit;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 3: the printer core (BasePrinter, PrinterGDS, Command_Key, GlobalDevBriteto) against
+    /// The printer core (BasePrinter, PrinterGDS, Command_Key, GlobalDevBriteto) against
     /// the printer stand-in on a free local port.
     /// </summary>
     public class PrinterCoreTests : IDisposable

@@ -12,7 +12,7 @@ using Xunit;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 6: the tool dialogs of Advanced settings (protocol test, serial and RJ45 serial
+    /// The tool dialogs of Advanced settings (protocol test, serial and RJ45 serial
     /// settings, weighing functions, queue print test), from the program's start, against the stand-in.
     /// </summary>
     public class ToolDialogsATests : IDisposable

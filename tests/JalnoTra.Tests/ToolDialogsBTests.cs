@@ -16,7 +16,7 @@ using Xunit;
 namespace JalnoTra.Tests
 {
     /// <summary>
-    /// Issue 6 (second part): USB speed test, paper width, printer status, TSPL files and NV
+    /// USB speed test, paper width, printer status, TSPL files and NV
     /// images, each opened from the main window against the stand-in.
     /// </summary>
     public class ToolDialogsBTests : IDisposable
