@@ -17,7 +17,7 @@ namespace JalnoTra
     {
         private BasePrinter printer;
 
-        private Command_Key kicd;
+        private Command_Key commandKey;
         private PrinterGDS P_GDS;
         private String PrinterName;
         private IContainer components;

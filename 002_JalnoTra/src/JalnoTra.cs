@@ -515,7 +515,7 @@ namespace JalnoTra {
 
         private BRITETO.Printer.BasePrinter printer;
 
-        private BRITETO.Printer.Command_Key kicd;
+        private BRITETO.Printer.Command_Key commandKey;
 
         private System.ComponentModel.IContainer components;
 
@@ -523,7 +523,7 @@ namespace JalnoTra {
         {
             InitializeComponent();
             printer = print;
-            kicd = new Command_Key(print);
+            commandKey = new Command_Key(print);
             this.txtItem.Visible = true;
         }
 

@@ -16,7 +16,7 @@ namespace BRITETO.PrinterSetting
         //打印机对象指针
         private BRITETO.Printer.BasePrinter printer;
         private BRITETO.Printer.PrinterGDS pg;
-        private BRITETO.Printer.Command_Key iuvyw;
+        private BRITETO.Printer.Command_Key commandKey;
 
         private List<ControlPos> LtFControlPos = new List<ControlPos>();
         private List<ControlPos> LtSControlPos = new List<ControlPos>();
@@ -49,7 +49,7 @@ namespace BRITETO.PrinterSetting
 
             printer = pr;//打印机控制
             pg = new PrinterGDS(pr);
-            iuvyw = new BRITETO.Printer.Command_Key(pr);
+            commandKey = new BRITETO.Printer.Command_Key(pr);
             // Factory builds, for models listed in SetParam_Level, use parameter level 0 instead
             // of the default 1. The list is matched as ",Model," so one model name cannot match
             // inside another.
@@ -62,7 +62,7 @@ namespace BRITETO.PrinterSetting
         private void FormSetBTFunction_T300PRO_Load(object sender, EventArgs e)
         {
             InitLanguage();
-            Action_DoRead(printer, pg, iuvyw);
+            Action_DoRead(printer, pg, commandKey);
         }
 
         /// <summary>
@@ -307,14 +307,14 @@ namespace BRITETO.PrinterSetting
             bool rst = false;
 
             tmpfTip1 = "";//保存并复位打印机
-            // Uses the form's own iuvyw, not the instance passed in. Save the parameter zone
+            // Uses the form's own commandKey, not the instance passed in. Save the parameter zone
             // first, then reset, or the reset would drop the new values.
-            this.iuvyw.DoActive(PrinterGDS.DO_save_param_zone);//注意此处直接用this.iuvyw，不是上层所传tmpfBritetoCommandKeyObj
+            this.commandKey.DoActive(PrinterGDS.DO_save_param_zone);//注意此处直接用this.commandKey，不是上层所传tmpfBritetoCommandKeyObj
             // Gives the printer time to finish saving. ReadOldData then clears its reply before
             // the reset command is sent.
             System.Threading.Thread.Sleep(100);
             printer.ReadOldData();
-            this.iuvyw.DoActive(Command_Key.DO_reset_printer);//注意此处直接用this.iuvyw，不是上层所传tmpfBritetoCommandKeyObj
+            this.commandKey.DoActive(Command_Key.DO_reset_printer);//注意此处直接用this.commandKey，不是上层所传tmpfBritetoCommandKeyObj
             if (tmpfToOpenPort)
             {
                 tmpfBritetoObj.ClosePort();
@@ -351,7 +351,7 @@ namespace BRITETO.PrinterSetting
             tmpfstrRstValueTmp = GlobalCmnDalnerixVar.DictCaption2Value(cmbBtState.Text, dictBtState, ref tmpfRstSerial);
             if (tmpfRstSerial == 1)
             {
-                tmpfRst = this.iuvyw.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_mode, byte.Parse(tmpfstrRstValueTmp));
+                tmpfRst = this.commandKey.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_mode, byte.Parse(tmpfstrRstValueTmp));
             }
             if (tmpfUnlockOrSave)
             {
@@ -376,7 +376,7 @@ namespace BRITETO.PrinterSetting
             Byte[] tmpfData = new byte[8];
             Byte[] tmpfDataTmp = System.Text.Encoding.ASCII.GetBytes(txtBtMask.Text);
             Array.Copy(tmpfDataTmp, 0, tmpfData, 0, tmpfDataTmp.Length > tmpfData.Length ? tmpfData.Length : tmpfDataTmp.Length);
-            tmpfRst = this.iuvyw.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_svcmask, tmpfData);
+            tmpfRst = this.commandKey.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_svcmask, tmpfData);
 
             if (tmpfUnlockOrSave)
             {
@@ -399,11 +399,11 @@ namespace BRITETO.PrinterSetting
             // If neither radio button is checked, no write is sent and the method returns false.
             if (rdoBtMulticonnOn.Checked)
             {
-                tmpfRst = this.iuvyw.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_multiconn, 1);
+                tmpfRst = this.commandKey.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_multiconn, 1);
             }
             if (rdoBtMulticonnOff.Checked)
             {
-                tmpfRst = this.iuvyw.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_multiconn, 0);
+                tmpfRst = this.commandKey.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_multiconn, 0);
             }
 
             if (tmpfUnlockOrSave)
@@ -426,11 +426,11 @@ namespace BRITETO.PrinterSetting
 
             if (rdoBtSmallAppOn.Checked)
             {
-                tmpfRst = this.iuvyw.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_small_app, 1);
+                tmpfRst = this.commandKey.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_small_app, 1);
             }
             if (rdoBtSmallAppOff.Checked)
             {
-                tmpfRst = this.iuvyw.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_small_app, 0);
+                tmpfRst = this.commandKey.SetValResult(this.byteSetParamLevel, Command_Key.PARA_bt_small_app, 0);
             }
 
             if (tmpfUnlockOrSave)
@@ -540,7 +540,7 @@ namespace BRITETO.PrinterSetting
             #endregion 读取或设置前准备
                 if (sender == btnSet)
                 {
-                    this.Action_DoWrite(printer, pg, iuvyw, tmpfToOpenPort, ref tmpfTip1);
+                    this.Action_DoWrite(printer, pg, commandKey, tmpfToOpenPort, ref tmpfTip1);
                 }
 
                 #region 读取或设置后关闭端口
@@ -653,7 +653,7 @@ namespace BRITETO.PrinterSetting
 
         private void btnGet_Click(object sender, EventArgs e)
         {
-            Action_DoRead(printer, pg, iuvyw);
+            Action_DoRead(printer, pg, commandKey);
         }
         private void btnGetBtState_Click(object sender, EventArgs e)
         {
@@ -664,7 +664,7 @@ namespace BRITETO.PrinterSetting
                 printer.ClosePort();
             }
 
-            Action_DoRead_BtState(printer, pg, iuvyw, true);
+            Action_DoRead_BtState(printer, pg, commandKey, true);
         }
         private void btnGetBtMulticonn_Click(object sender, EventArgs e)
         {
@@ -673,7 +673,7 @@ namespace BRITETO.PrinterSetting
                 printer.ClosePort();
             }
 
-            Action_DoRead_BtMulticonn(printer, pg, iuvyw, true);
+            Action_DoRead_BtMulticonn(printer, pg, commandKey, true);
         }
         private void btnGetBtSmallApp_Click(object sender, EventArgs e)
         {
@@ -682,7 +682,7 @@ namespace BRITETO.PrinterSetting
                 printer.ClosePort();
             }
 
-            Action_DoRead_BtSmallApp(printer, pg, iuvyw, true);
+            Action_DoRead_BtSmallApp(printer, pg, commandKey, true);
         }
         private void btnGetBtMask_Click(object sender, EventArgs e)
         {
@@ -691,7 +691,7 @@ namespace BRITETO.PrinterSetting
                 printer.ClosePort();
             }
 
-            Action_DoRead_BtMask(printer, pg, iuvyw, true);
+            Action_DoRead_BtMask(printer, pg, commandKey, true);
         }
 
         private void btnSetBtMask_Click(object sender, EventArgs e)
@@ -705,7 +705,7 @@ namespace BRITETO.PrinterSetting
 
             // A success message is shown only when the write itself reports success. Save and
             // reset are still sent either way, because tmpfUnlockOrSave is true.
-            if (Action_DoWrite_BtMask(printer, pg, iuvyw, true, ref tmpfTip1, true))
+            if (Action_DoWrite_BtMask(printer, pg, commandKey, true, ref tmpfTip1, true))
             {
                 this.Action_DoAfterSetKeySucc();
             }
@@ -719,7 +719,7 @@ namespace BRITETO.PrinterSetting
                 printer.ClosePort();
             }
 
-            if (Action_DoWrite_BtMulticonn(printer, pg, iuvyw, true, ref tmpfTip1, true))
+            if (Action_DoWrite_BtMulticonn(printer, pg, commandKey, true, ref tmpfTip1, true))
             {
                 this.Action_DoAfterSetKeySucc();
             }
@@ -733,7 +733,7 @@ namespace BRITETO.PrinterSetting
                 printer.ClosePort();
             }
 
-            if (Action_DoWrite_BtSmallApp(printer, pg, iuvyw, true, ref tmpfTip1, true))
+            if (Action_DoWrite_BtSmallApp(printer, pg, commandKey, true, ref tmpfTip1, true))
             {
                 this.Action_DoAfterSetKeySucc();
             }
@@ -747,7 +747,7 @@ namespace BRITETO.PrinterSetting
                 printer.ClosePort();
             }
 
-            if (Action_DoWrite_BtState(printer, pg, iuvyw, true, ref tmpfTip1, true))
+            if (Action_DoWrite_BtState(printer, pg, commandKey, true, ref tmpfTip1, true))
             {
                 this.Action_DoAfterSetKeySucc();
             }

@@ -38,7 +38,7 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         public int M_Pos_BtSimplePairing=88;
         private bool IsT300Pro;
-        private Command_Key kicd;
+        private Command_Key commandKey;
         #endregion
 
         #region ゑ?ｯｷｽｺｯ?
@@ -53,7 +53,7 @@ namespace BRITETO.PrinterSetting
         public void SetPrinter(BasePrinter print)
         {
             printer = print;
-                kicd = new Command_Key(print);
+                commandKey = new Command_Key(print);
         }
         #endregion
 
@@ -122,25 +122,25 @@ namespace BRITETO.PrinterSetting
                         printer.OpenPort();
 
                     // The PIN is read as a 4-byte value.
-                    this.txtPassword.Text = kicd.GetVal((byte)1, Command_Key.PARA_bt_pwd, (byte)4);
-                    kicd.GetVal((byte)1, Command_Key.PARA_bt_need_pwd, ref val);
-                    kicd.GetVal((byte)1, Command_Key.PARA_print_density, ref val);
+                    this.txtPassword.Text = commandKey.GetVal((byte)1, Command_Key.PARA_bt_pwd, (byte)4);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_bt_need_pwd, ref val);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_print_density, ref val);
                     this.comboBox1.Text = val.ToString();
-                    kicd.GetVal((byte)1, Command_Key.PARA_character_code_page, ref val);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_character_code_page, ref val);
                     // The stored code-page byte is converted to the matching list text before it
                     // is shown.
                     this.cmbCodepage.Text = printer.GetCodeTableIndex("", val.ToString());
-                    kicd.GetVal((byte)1, Command_Key.PARA_international_character, ref val);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_international_character, ref val);
                     this.cmbInternatCharSet.SelectedIndex = val;
-                    kicd.GetVal((byte)1, Command_Key.PARA_paper_mode, ref val);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_paper_mode, ref val);
                     // Any nonzero paper mode shows as the second item. On write, that item is sent
                     // as 2.
                     this.cmbPaperType.SelectedIndex = val == 0 ? 0 : 1;
-                    kicd.GetVal((byte)1, Command_Key.PARA_suspend_time, ref holdTime);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_suspend_time, ref holdTime);
                     this.txtStandBy.Text = holdTime.ToString();
-                    kicd.GetVal((byte)1, Command_Key.PARA_power_off_time,  ref holdTime);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_power_off_time,  ref holdTime);
                     this.txtPowerDown.Text = holdTime.ToString();
-                    kicd.GetVal((byte)1, Command_Key.PARA_position_to_cut,  ref position);
+                    commandKey.GetVal((byte)1, Command_Key.PARA_position_to_cut,  ref position);
                     // The cut position is stored in eighths, as in the block format. For example,
                     // a stored 320 shows as 40.
                     this.txtFeedAfterLocation.Text = (position / 8).ToString();
@@ -328,16 +328,16 @@ namespace BRITETO.PrinterSetting
                     if (!IsOpen)
                         printer.OpenPort();
 
-                    kicd.SetVal((byte)1, Command_Key.PARA_bt_pwd, txtPassword.Text.Trim(), false, (byte)4);
-                    kicd.SetVal((byte)1, Command_Key.PARA_character_code_page, byte.Parse(printer.GetCodeTableIndex(cmbCodepage.Text, "")));
-                    kicd.SetVal((byte)1, Command_Key.PARA_international_character, (byte)cmbInternatCharSet.SelectedIndex);
-                    kicd.SetVal((byte)1, Command_Key.PARA_print_density, byte.Parse(comboBox1.Text));
+                    commandKey.SetVal((byte)1, Command_Key.PARA_bt_pwd, txtPassword.Text.Trim(), false, (byte)4);
+                    commandKey.SetVal((byte)1, Command_Key.PARA_character_code_page, byte.Parse(printer.GetCodeTableIndex(cmbCodepage.Text, "")));
+                    commandKey.SetVal((byte)1, Command_Key.PARA_international_character, (byte)cmbInternatCharSet.SelectedIndex);
+                    commandKey.SetVal((byte)1, Command_Key.PARA_print_density, byte.Parse(comboBox1.Text));
                     // Only 0 or 2 is ever sent for paper mode, whichever other item is selected.
-                    kicd.SetVal((byte)1, Command_Key.PARA_paper_mode, (byte)(cmbPaperType.SelectedIndex == 0 ? 0 : 2));
-                    kicd.SetVal((byte)1, Command_Key.PARA_suspend_time,  int.Parse(txtStandBy.Text));
-                    kicd.SetVal((byte)1, Command_Key.PARA_power_off_time,  int.Parse(txtPowerDown.Text));
+                    commandKey.SetVal((byte)1, Command_Key.PARA_paper_mode, (byte)(cmbPaperType.SelectedIndex == 0 ? 0 : 2));
+                    commandKey.SetVal((byte)1, Command_Key.PARA_suspend_time,  int.Parse(txtStandBy.Text));
+                    commandKey.SetVal((byte)1, Command_Key.PARA_power_off_time,  int.Parse(txtPowerDown.Text));
                     // Scaled by 8 to match the stored unit read in ReadSettings.
-                    kicd.SetVal((byte)1, Command_Key.PARA_position_to_cut, (short)( short.Parse(txtFeedAfterLocation.Text) * 8));
+                    commandKey.SetVal((byte)1, Command_Key.PARA_position_to_cut, (short)( short.Parse(txtFeedAfterLocation.Text) * 8));
 
                 }
                 catch (Exception ex)
