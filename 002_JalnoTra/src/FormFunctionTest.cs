@@ -140,18 +140,18 @@ namespace JalnoTra {
                 // even though "N31" is.
                 if (GlobalConst.FTN_CheckCnt.Contains("," + GlobalDevBriteto.ModelName + ",")  && GlobalCmnDalnerixVar.OemTC.IsSupportCntTest && GlobalCmnDalnerixVar.OemTC.CheckBritetoNameIs)
                 {
-                    bool dorp = false;
-                    string dorps = "";
-                    bool wipe = true;
-                    // wipe is passed as true. GetConnectTest reports its result through the return
-                    // value and fills dorps with any text to show.
-                    dorp = GlobalDevBriteto.GetConnectTest(ref dorps, wipe);
+                    bool connectTestOk = false;
+                    string connectTestMsg = "";
+                    bool raiseException = true;
+                    // raiseException is passed as true. GetConnectTest reports its result through the return
+                    // value and fills connectTestMsg with any text to show.
+                    connectTestOk = GlobalDevBriteto.GetConnectTest(ref connectTestMsg, raiseException);
                     // Any message from the connection test aborts outside debug, even when the
                     // test itself returned true.
-                    if (!string.IsNullOrEmpty(dorps)) { GlobalCmnVar.ShowDefMsg(dorps); if (!(GlobalUtilityVar.GIsDebug)) return; }
+                    if (!string.IsNullOrEmpty(connectTestMsg)) { GlobalCmnVar.ShowDefMsg(connectTestMsg); if (!(GlobalUtilityVar.GIsDebug)) return; }
                     // A failed connection test returns, unless in debug the technician chooses in
                     // the query to continue.
-                    if (!dorp) 
+                    if (!connectTestOk) 
                     { if (!(GlobalUtilityVar.GIsDebug == true && GlobalCmnVar.ShowDefQry("test - continue or return,return?") == false)) { return; } }
                 }
                 #endregion
