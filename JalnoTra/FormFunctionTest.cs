@@ -117,11 +117,11 @@ namespace JalnoTra {
                 if (portChanged) SetCurrentPrinter();
                 if (printer != null) printer.ReadOldData();
                 if (printer != null) GlobalUtilityVar.TempLog(printer.ReadTimeout.ToString());//20210603_200130
-                string stage = ucPrinterListWithConfigure1.lstPrinter.SelectedValue.ToString().Trim();
+                string strPrinterId = ucPrinterListWithConfigure1.lstPrinter.SelectedValue.ToString().Trim();
                 // Looks up the selected printer's row by ID through a DataTable filter expression.
                 // If no row matches, indexing [0] throws, and the catch below handles the
                 // exception.
-                DataRow thisPrinter = ucPrinterListWithConfigure1.dtPrinters.Select("ID='" + stage + "'")[0];
+                DataRow thisPrinter = ucPrinterListWithConfigure1.dtPrinters.Select("ID='" + strPrinterId + "'")[0];
                 isSupportBidi = printer.SupportBidi;
                 // Outside debug, IsDevBritetoOk stays true, so a port that cannot be claimed stops
                 // here. In debug the technician can answer the query above to skip this check.
@@ -1099,7 +1099,7 @@ namespace JalnoTra {
                                     return;
                                 }
                                 #region 20210817_190413
-                                else if (GlobalConst.YivMox2.Contains(strPrinterName) || GlobalConst.YivMox2.Contains(","+GlobalCmnDalnerixVar.CurrBriteto.ThePrinterDefNameForDifferenceFunction+","))
+                                else if (GlobalConst.DownloadFont_TP582.Contains(strPrinterName) || GlobalConst.DownloadFont_TP582.Contains(","+GlobalCmnDalnerixVar.CurrBriteto.ThePrinterDefNameForDifferenceFunction+","))
                                 {
                                     int classicorusb = 0;
                                     #region 20220921_113045 for TP582 + USB
@@ -1140,10 +1140,10 @@ namespace JalnoTra {
                                     if (classicorusb != 0 || !GlobalConst.FormConfigurationPrinting_TP582.Contains(strPrinterName))//20220921_145358
                                     {
                                         if (printer != null) printer.OpenPort();
-                                        // Idlft is a global flag, and this branch sets it to true
+                                        // IsDownloadFont is a global flag, and this branch sets it to true
                                         // before opening the download dialog. Nothing in this
                                         // method resets it.
-                                        GlobalConst.Idlft = true;//20210311_105120
+                                        GlobalConst.IsDownloadFont = true;//20210311_105120
                                         BRITETO.Printer.Settings.FormDownloadFonts frm = new BRITETO.Printer.Settings.FormDownloadFonts(printer, "ghtybn");
                                         frm.ShowDialog();
                                         return;

@@ -32,10 +32,10 @@ namespace JalnoTra
 
         byte[] readPaperStatus = new byte[1];
         /// <summary>
-        /// comBine[k] is 0x80 &gt;&gt; k, so comBine[0] is 0x80, comBine[1] is 0x40, comBine[2] is
-        /// 0x20, comBine[4] is 0x08 and comBine[5] is 0x04.
+        /// bitMask[k] is 0x80 &gt;&gt; k, so bitMask[0] is 0x80, bitMask[1] is 0x40, bitMask[2] is
+        /// 0x20, bitMask[4] is 0x08 and bitMask[5] is 0x04.
         /// </summary>
-        byte[] comBine = new byte[8] { 0x80, 0x40, 0x20, 0x10, 0x08, 0x04, 0x02, 0x01 };
+        byte[] bitMask = new byte[8] { 0x80, 0x40, 0x20, 0x10, 0x08, 0x04, 0x02, 0x01 };
         private bool paperAdquate;
         private bool paperNotPresent;
         private bool paperNearEnd;
@@ -87,7 +87,7 @@ namespace JalnoTra
         {
             if (tmpfNum >= 1 && tmpfNum <= 8)
             {
-                if ((byte)(tmpfB1 & comBine[8 - tmpfNum]) <= 0)
+                if ((byte)(tmpfB1 & bitMask[8 - tmpfNum]) <= 0)
                 {
                     return false;
                 }
@@ -290,7 +290,7 @@ namespace JalnoTra
             printer.SendSimpleCommand(Command.RealTimeCommand);     
 
             printer.ReadData(ref pCount, 0, pCount.Length);
-            if ((byte)(pCount[0] & comBine[4]) > 0)
+            if ((byte)(pCount[0] & bitMask[4]) > 0)
             {
                 byte[] pCount2 = new byte[1];
 
@@ -302,23 +302,23 @@ namespace JalnoTra
                 // paper for the PPTII_A series. 0x08 (feed button) and 0x40 (error) apply to both.
                 if (!GlobalConst.PPTII_A_Series.Contains("," + printer.ModelName + ","))
                 {
-                    if ((byte)(pCount2[0] & comBine[5]) > 0) //是否盖子打开
+                    if ((byte)(pCount2[0] & bitMask[5]) > 0) //是否盖子打开
                     {
                         txtBoxPrinterStatus.Text += MyResources.coverIsOpen + "\r\n";
                     }
                 }
                 else
                 {
-                    if ((byte)(pCount2[0] & comBine[2]) > 0)// 是否没纸 
+                    if ((byte)(pCount2[0] & bitMask[2]) > 0)// 是否没纸 
                     {
                         txtBoxPrinterStatus.Text += MyResources.noPaper + "\r\n";
                     }
                 }
-                if ((byte)(pCount2[0] & comBine[4]) > 0)//是否按下了进料键 
+                if ((byte)(pCount2[0] & bitMask[4]) > 0)//是否按下了进料键 
                 {
                     txtBoxPrinterStatus.Text += MyResources.pressedFeedButton + "\r\n";
                 }
-                if ((byte)(pCount2[0] & comBine[1]) > 0)
+                if ((byte)(pCount2[0] & bitMask[1]) > 0)
                 {
                     txtBoxPrinterStatus.Text += MyResources.printerError + "\r\n";
                 }
@@ -342,13 +342,13 @@ namespace JalnoTra
             printer.ReadData(ref pCount, 0, pCount.Length);
             if (!GlobalConst.PPTII_A_Series.Contains("," + printer.ModelName + ","))
             {
-                if ((byte)(pCount[0] & comBine[4]) > 0) {txtBoxPrinterStatus.Text += MyResources.cutterError + "\r\n";}
-                if ((byte)(pCount[0] & comBine[2]) > 0) {txtBoxPrinterStatus.Text += MyResources.unRecoverableError + "\r\n";}
-                if ((byte)(pCount[0] & comBine[0]) > 0) { txtBoxPrinterStatus.Text += MyResources.ToHot + "\r\n"; }
+                if ((byte)(pCount[0] & bitMask[4]) > 0) {txtBoxPrinterStatus.Text += MyResources.cutterError + "\r\n";}
+                if ((byte)(pCount[0] & bitMask[2]) > 0) {txtBoxPrinterStatus.Text += MyResources.unRecoverableError + "\r\n";}
+                if ((byte)(pCount[0] & bitMask[0]) > 0) { txtBoxPrinterStatus.Text += MyResources.ToHot + "\r\n"; }
             }
             else
             {
-                if ((byte)(pCount[0] & comBine[1]) > 0) { txtBoxPrinterStatus.Text += MyResources.ToHot + "\r\n"; }
+                if ((byte)(pCount[0] & bitMask[1]) > 0) { txtBoxPrinterStatus.Text += MyResources.ToHot + "\r\n"; }
             }
 
         }
@@ -400,8 +400,8 @@ namespace JalnoTra
                 if (GlobalConst.PPTII_A_Series.Contains("," + printer.ModelName + ","))
                 {
                     // Near end needs both 0x20 and 0x40 set; any other value reports has paper.
-                    paperNearEnd = ((byte)(readPaperStatus[0] & comBine[2]) > 0);
-                    paperNotPresent = ((byte)(readPaperStatus[0] & comBine[1]) > 0);
+                    paperNearEnd = ((byte)(readPaperStatus[0] & bitMask[2]) > 0);
+                    paperNotPresent = ((byte)(readPaperStatus[0] & bitMask[1]) > 0);
 
                     if (paperNearEnd && paperNotPresent)
                     {
@@ -418,8 +418,8 @@ namespace JalnoTra
 
                     // 0x40 alone decides between no paper and has paper. 0x08 adds a near-end line
                     // only when paper is present.
-                    paperNearEnd = ((byte)(readPaperStatus[0] & comBine[4]) > 0);
-                    paperNotPresent = ((byte)(readPaperStatus[0] & comBine[1]) > 0);
+                    paperNearEnd = ((byte)(readPaperStatus[0] & bitMask[4]) > 0);
+                    paperNotPresent = ((byte)(readPaperStatus[0] & bitMask[1]) > 0);
 
                     if (paperNotPresent)
                     {
@@ -459,11 +459,11 @@ namespace JalnoTra
                 return;
             }
 
-            if ((byte)(pCount[0] & comBine[1]) > 0)
+            if ((byte)(pCount[0] & bitMask[1]) > 0)
             {
                 txtBoxPrinterStatus.Text += MyResources.coverIsOpen + "\r\n";
             }
-            if ((byte)(pCount[0] & comBine[5]) > 0)
+            if ((byte)(pCount[0] & bitMask[5]) > 0)
             {
                 txtBoxPrinterStatus.Text += MyResources.noPaper + "\r\n";
             }
@@ -489,21 +489,21 @@ namespace JalnoTra
             }
             
             string star = "";
-            if ((byte)(readSTARStatus[2] & comBine[2]) > 0) { star += MyResources.coverIsOpen + "\r\n"; }
-            if ((byte)(readSTARStatus[2] & comBine[4]) > 0) { star += MyResources.printerIsOffline + "\r\n"; }
-            if ((byte)(readSTARStatus[2] & comBine[5]) > 0) { star += MyResources.ExecutedETBCommand + "\r\n"; }
-            if ((byte)(readSTARStatus[3] & comBine[1]) > 0) { star += MyResources.StoppedTooHot + "\r\n"; }
-            if ((byte)(readSTARStatus[4] & comBine[4]) > 0) { star += MyResources.coverIsOpen + "\r\n"; }
-            if ((byte)(readSTARStatus[5] & comBine[4]) > 0) { star += MyResources.noPaper + "\r\n"; }
+            if ((byte)(readSTARStatus[2] & bitMask[2]) > 0) { star += MyResources.coverIsOpen + "\r\n"; }
+            if ((byte)(readSTARStatus[2] & bitMask[4]) > 0) { star += MyResources.printerIsOffline + "\r\n"; }
+            if ((byte)(readSTARStatus[2] & bitMask[5]) > 0) { star += MyResources.ExecutedETBCommand + "\r\n"; }
+            if ((byte)(readSTARStatus[3] & bitMask[1]) > 0) { star += MyResources.StoppedTooHot + "\r\n"; }
+            if ((byte)(readSTARStatus[4] & bitMask[4]) > 0) { star += MyResources.coverIsOpen + "\r\n"; }
+            if ((byte)(readSTARStatus[5] & bitMask[4]) > 0) { star += MyResources.noPaper + "\r\n"; }
             if (star == "")
             {
                 star += MyResources.IsNormal + "\r\n";
             }
             // The ETB counter sits in bits 1-3 and 5-6 of byte 7 (bits 0, 4 and 7 are 0): byte 7 =
-            // 0x2E gives rett 0x10 and reb 0x0E, so result = (0x10 | 0x0E) >> 1 = 15.
-            byte rett = (byte)((readSTARStatus[7] & 0xF0) >> 1);
-            byte reb = (byte)(readSTARStatus[7] & 0x0F);
-            int result = ((rett | reb) >> 1);
+            // 0x2E gives etbHigh 0x10 and etbLow 0x0E, so result = (0x10 | 0x0E) >> 1 = 15.
+            byte etbHigh = (byte)((readSTARStatus[7] & 0xF0) >> 1);
+            byte etbLow = (byte)(readSTARStatus[7] & 0x0F);
+            int result = ((etbHigh | etbLow) >> 1);
             star += MyResources.ETBCommandCount + result + "\r\n";
             txtBoxPrinterStatus.Text = star;
 

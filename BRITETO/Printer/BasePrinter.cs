@@ -378,7 +378,7 @@ namespace BRITETO.Printer
         /// <summary>
         /// Firmware packet checksum: the sum of len bytes from off, modulo 2^32.
         /// </summary>
-        public static int his083nhuws(byte[] b, int off, uint len)
+        public static int CreateCKSum_Packet(byte[] b, int off, uint len)
         {
             int sum = 0;
             for (int i = 0; i < len; i++)

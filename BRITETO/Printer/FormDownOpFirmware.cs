@@ -493,7 +493,7 @@ namespace BRITETO.Printer
                             // The value is computed over the data, which starts at offset
                             // bPHLength. So the data must already be read into the buffer, and the
                             // header that fills bytes 0-11 must not be part of it.
-                            ByteArrayUtility.Int32ToByteArray(BasePrinter.his083nhuws(b64packet, bPHLength, (uint)bpacketLen), b64packet, 8);
+                            ByteArrayUtility.Int32ToByteArray(BasePrinter.CreateCKSum_Packet(b64packet, bPHLength, (uint)bpacketLen), b64packet, 8);
 
                             bpreTryDownPackTime = 0;
                             do

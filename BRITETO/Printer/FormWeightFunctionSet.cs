@@ -697,7 +697,7 @@ namespace BRITETO.Printer
             #endregion
         }
 
-        private void Action_InitBeforeReadAllRara()
+        private void Action_InitBeforeReadAllPara()
         {
             // An index of -1 clears the visible selection so that a full read shows only what the
             // device actually reported.
@@ -951,7 +951,7 @@ namespace BRITETO.Printer
 
             // Unlike the load path, this clears the selections first so that values from an
             // earlier read cannot remain on screen.
-            Action_InitBeforeReadAllRara();
+            Action_InitBeforeReadAllPara();
 
             Action_DoRead(M_BritetoObj, M_BritetoGdsObj, M_BritetoCmkObj, ref tmpfTip1);
 
@@ -1111,7 +1111,7 @@ namespace BRITETO.Printer
             // The area value replaces the default set in the field initialiser each time the form
             // is initialised.
             this.M_Area = (byte)GlobalDevBriteto.Area;
-            Action_InitBeforeReadAllRara();
+            Action_InitBeforeReadAllPara();
             btnGet.Focus();
         }
 

@@ -18,7 +18,7 @@ namespace BRITETO.Printer
         public static bool IsFactory = false;
         public static bool Isi9Cut = false;
         public static bool hased = false;
-        public static bool Idlft = false;
+        public static bool IsDownloadFont = false;
 
         public const string GV__FTN_Permission_Set_SetWhenGetIsFail_01_IsN = "FTN_Permission_Set_SetWhenGetIsFail_01_IsN";
         private const string FTN_Permission_Set_SetWhenGetIsFail_01_IsN = ",";
@@ -301,6 +301,6 @@ namespace BRITETO.Printer
         public const string TP80_ParameterSetting = ",";
         public const string TSPL_PrinterList = ",HLP106B,LPG4,R42,N41,";
         public const string WT567_ParameterSetting = ",WT567,";
-        public const string YivMox2 = ",TP582,";
+        public const string DownloadFont_TP582 = ",TP582,";
     }
 }

@@ -321,7 +321,7 @@ using BRITETO.ProvideBase;
             int tmpvOpType = GlobalConstVar.ParaSetPrintPrinterNameType_000_Unknown;
 
             tmpfIsGds = Get_IsGDS(tmpfBritetoName);
-            tmpfIsKeyCmd = Get_owd8f(tmpfBritetoName);
+            tmpfIsKeyCmd = Get_IsKeyCmd(tmpfBritetoName);
             tmpfIsInitTspl = Get_isTSPL_Init(tmpfBritetoName);
             try
             {
@@ -453,7 +453,7 @@ using BRITETO.ProvideBase;
         {
             return (GlobalConst.IsGDS.Contains("," + tmpfBritetoName + ","));
         }
-        public static bool Get_owd8f(string tmpfBritetoName)
+        public static bool Get_IsKeyCmd(string tmpfBritetoName)
         {
             return (GlobalConst.KeyCMD.Contains("," + tmpfBritetoName + ","));
         }
