@@ -6,7 +6,7 @@ namespace JalnoTra
 {
     /// <summary>
     /// Hashes of FormDownloadKey. Only MD5 is a library function; the maker's key hash and sector
-    /// cipher are not in the first commit.
+    /// cipher are not part of this program.
     /// </summary>
     public class EncryptionUtility
     {

@@ -14,7 +14,7 @@ namespace JalnoTra
         /// </summary>
         public static string AllaVelCommunicationAuthenticationUrl = ConfigurationManager.AppSettings["KeyServerUrl"] ?? "http://127.0.0.1:8090/key?itemNo={0}&token={1}";
 
-        /// <summary>The maker's key frames are not in the first commit.</summary>
+        /// <summary>The maker's key frames are not part of this program.</summary>
         public static byte[] GetCmd1()
         {
             throw new NotSupportedException("not part of this program");

@@ -7,7 +7,7 @@
  *   CR LF, through the write callback, reads the printer's reply through the read callback, sets
  *   IsDone only when the printer answered and hands the reply back in the fourth output string;
  * - Cmds_SetPrinterDefName keeps the model, and Cmds_GetPermissionByNo answers from a table that
- *   holds, for each first-commit dialog's own model, only the permission numbers that dialog
+ *   holds, for each model dialog's own model, only the permission numbers that dialog
  *   checks and that nothing else gives; every other model and number answers 0.
  * Every other export does what the absent library does: false, 0 or nothing.
  * As GlobalCmdsVar's delegates declare them: strings are UTF-16, bool is a 4-byte int, ref is a

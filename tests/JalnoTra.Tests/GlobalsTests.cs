@@ -27,7 +27,7 @@ namespace JalnoTra.Tests
         }
 
         [Fact]
-        public void SupportedModelsHoldEveryFirstCommitDialogsModel()
+        public void SupportedModelsHoldEveryModelDialogsModel()
         {
             string[] models = PrinterUtility.GetSupportPrinterList();
             foreach (string model in new[] { "N31", "DL-888TW", "HM-T300", "HM-T300PRO", "DL-X1", "DL-X3", "L5", "TP80BR" })
