@@ -89,7 +89,7 @@ namespace BRITETO.Printer
             {
                 try
                 {
-                    lblStatus.Invoke(new EventHandler(downloadCompleted), new object[] { cancel ? (object)this.btnCancel : this, new EventArgs() });
+                    lblStatus.Invoke(new EventHandler(downloadCompleted), new object[] { this.CancelCommunication ? (object)this.btnCancel : this, new EventArgs() });
                 }
                 catch (Exception)
                 {
@@ -196,7 +196,6 @@ namespace BRITETO.Printer
             }
 
             this.isShowErr = false;
-            this.cancel = false;
             this.txtSelectedFile.Enabled = false;
             this.btnSelectFile.Enabled = false;
             this.pbDownload.Visible = true;
@@ -224,7 +223,6 @@ namespace BRITETO.Printer
                 // Cancelling is cooperative. The worker checks this flag between packets and
                 // between retries, and the 1 s sleep gives it time to stop. If it is still running,
                 // it restores the controls itself when it ends.
-                this.cancel = true;
                 this.CancelCommunication = true;
                 System.Threading.Thread.Sleep(1000);
                 if (downloadThread == null || !downloadThread.IsAlive)
