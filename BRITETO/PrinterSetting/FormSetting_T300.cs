@@ -516,12 +516,14 @@ namespace BRITETO.PrinterSetting
         }
 
         /// <summary>
-        /// Runs on every TextChanged event. Empty text becomes "0", and setting Text here raises
-        /// the event again with an in-range value, so the clamping settles after one extra pass.
+        /// Runs on every TextChanged event. Empty text, or pasted text that is no integer, becomes
+        /// "0", and setting Text here raises the event again with an in-range value, so the
+        /// clamping settles after one extra pass.
         /// </summary>
         private void CheckValue(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text.Trim() == "")
+            int tmpValue;
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out tmpValue))
             {
                 ((TextBox)sender).Text = "0";
                 return;

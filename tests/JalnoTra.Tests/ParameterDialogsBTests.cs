@@ -64,6 +64,8 @@ namespace JalnoTra.Tests
                 Ui.Find<TextBox>(f, "txtBluetoothName").Text = "NEW-BT";
                 Ui.Find<TextBox>(f, "txtPassword").Text = "4321";
                 Ui.Find<CheckBox>(f, "chkSimplePairing").Checked = false;
+                Ui.Find<TextBox>(f, "txtStandBy").Text = "1.5";
+                Assert.Equal("10", Ui.Find<TextBox>(f, "txtStandBy").Text);
                 Ui.Find<TextBox>(f, "txtStandBy").Text = "120";
                 Ui.Find<TextBox>(f, "txtPowerDown").Text = "900";
                 Ui.Find<TextBox>(f, "txtFeedAfterLocation").Text = "25";
