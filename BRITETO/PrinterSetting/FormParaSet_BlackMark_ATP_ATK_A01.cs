@@ -821,9 +821,10 @@ namespace BRITETO.PrinterSetting
 
         private void CheckValueWhenLeave_txtStartPageBritetoPosition(object sender, EventArgs e)
         {
-            // An empty box becomes 0 before the range check, so with range 0..18 a cleared box
-            // stays 0.
-            if (((TextBox)sender).Text == "")
+            // An empty box, or one holding pasted text that is no integer, becomes 0 before the
+            // range check, so with range 0..18 a cleared box stays 0.
+            int tmpValue;
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out tmpValue))
             {
                 ((TextBox)sender).Text = "0";
             }
@@ -997,7 +998,8 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void CheckValueWhenLeave_txtFeedAfterLocation(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text == "")
+            int tmpValue;
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out tmpValue))
             {
                 ((TextBox)sender).Text = "0";
             }

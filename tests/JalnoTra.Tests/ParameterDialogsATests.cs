@@ -275,6 +275,33 @@ namespace JalnoTra.Tests
         }
 
         /// <summary>
+        /// A black-mark box left holding pasted text that is no number becomes 0, as an empty one does.
+        /// </summary>
+        [Fact]
+        public void BlackMarkBoxLeftWithoutANumberBecomesZero()
+        {
+            string[] texts = null;
+            OpenBlackMark("DL-888TW", f =>
+            {
+                Fill(f, "txtStartPageBritetoPosition|txtFeedAfterLocation", "-|1.5");
+                try
+                {
+                    foreach (string name in new[] { "txtStartPageBritetoPosition", "txtFeedAfterLocation" })
+                    {
+                        typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<TextBox>(f, name), new object[] { EventArgs.Empty });
+                    }
+                    texts = new[] { Get<TextBox>(f, "txtStartPageBritetoPosition").Text, Get<TextBox>(f, "txtFeedAfterLocation").Text };
+                }
+                catch (TargetInvocationException e)
+                {
+                    texts = new[] { e.InnerException.Message };
+                }
+            });
+
+            Assert.Equal(new[] { "0", "0" }, texts);
+        }
+
+        /// <summary>
         /// A model without the black-mark options still gets Set after a read.
         /// </summary>
         [Fact]
